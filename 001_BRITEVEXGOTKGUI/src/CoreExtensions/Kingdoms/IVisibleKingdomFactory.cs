@@ -1,0 +1,14 @@
+using BRITEVEX.GOTK.Core.Commodities.Production;
+using BRITEVEX.GOTK.Core.Commodities.Production.Demesnes;
+using BRITEVEX.GOTK.Core.Kingdoms;
+
+namespace BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms
+{
+    internal interface IVisibleKingdomFactory
+    {
+        /// <summary>
+        /// Takes no arguments, so each call yields a kingdom.
+        /// </summary>
+        IVisibleKingdom Create();
+    }
+}

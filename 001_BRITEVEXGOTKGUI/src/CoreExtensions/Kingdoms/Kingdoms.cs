@@ -1,0 +1,191 @@
+#region BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms.VisibleFactory
+namespace BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms
+{
+    using System;
+    using System.Linq;
+    using BRITEVEX.GOTK.Core.Economies;
+    using BRITEVEX.GOTK.Core.Kingdoms;
+    using BRITEVEX.GOTK.Core.Kingdoms.Descriptions;
+    using BRITEVEX.GOTK.Core.Kingdoms.Locations;
+    using BRITEVEX.GOTK.Core.Kingdoms.Names;
+    using BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms.Crests;
+    using BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms.Layouts;
+    using BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms.Population;
+
+    /// <summary>
+    /// Builds the visible kingdom factory, creating the location, name and description generators
+    /// that the core kingdom factory needs, then wrapping it with crest and layout generators.
+    /// </summary>
+    internal static class VisibleKingdomFactoryFactory
+    {
+        internal static IVisibleKingdomFactory Create(Area worldArea, IEconomy economy)
+        {
+            ILocationGenerator locationGenerator = LocationGeneratorFactory.Create(worldArea);
+            INameGenerator nameGenerator = NameGeneratorFactory.Create();
+            IDescriptionGenerator descriptionGenerator = DescriptionGeneratorFactory.Create();
+            IKingdomFactory kingdomFactory = KingdomFactoryFactory.Create(worldArea, economy, nameGenerator, locationGenerator, descriptionGenerator);
+            ICrestGenerator crestGenerator = CrestGeneratorFactory.Create();
+            ILayoutGenerator layoutGenerator = LayoutGeneratorFactory.Create();
+            IVisibleKingdomFactory genericColouredFactory = new VisibleKingdomFactory(kingdomFactory, crestGenerator, layoutGenerator);
+            return genericColouredFactory;
+        }
+    }
+}
+#endregion BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms.VisibleFactory
+
+#region BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms
+namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms
+{
+    using System;
+    using System.Linq;
+    using BRITEVEX.GOTK.GUI.UI.SpriteBatches;
+    using BRITEVEX.GOTK.GUI.Textures;
+    using BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms.Flags;
+    using Microsoft.Xna.Framework;
+    using BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms;
+
+    /// <summary>
+    /// Provides a way of rendering a kingdom without a flag, no player and no icon.
+    /// </summary>
+    internal sealed class LayoutRenderer
+    {
+        /// <summary>
+        /// Sprite batch to use for rendering.
+        /// </summary>
+        private readonly ILimitedSpriteBatch m_spriteBatch;
+
+        /// <summary>
+        /// The bank of textures.
+        /// </summary>
+        private readonly AllTextures m_textures;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="LayoutRenderer"/> class.
+        /// </summary>
+        /// <param name="spriteBatch">
+        /// Sprite batch to use for rendering.
+        /// </param>
+        /// <param name="textures">
+        /// The bank of textures.
+        /// </param>
+        internal LayoutRenderer(ILimitedSpriteBatch spriteBatch, AllTextures textures)
+        {
+            this.m_spriteBatch = spriteBatch;
+            this.m_textures = textures;
+        }
+
+        /// <summary>
+        /// Render the specified kingdom.
+        /// </summary>
+        /// <param name="where">
+        /// Where the image is to be placed.
+        /// </param>
+        /// <param name="kingdom">
+        /// The kingdom to render.
+        /// </param>
+        internal void Render(Rectangle where, IVisibleKingdom kingdom)
+        {
+            // An inactive kingdom shows only the destroyed image, ignoring its layout.
+            if (!kingdom.IsActive)
+            {
+                this.m_spriteBatch.Draw(this.m_textures.Kingdoms.Destroyed, where, Color.White);
+            }
+            else
+            {
+                // Positions are computed from the width; the height ratio then squashes the
+                // vertical radius, so a 380 by 285 box gives vratio 0.75.
+                var size = where.Width; // assume square for building equations
+                var vratio = (double)where.Height / where.Width;
+                var left = where.Left;
+                var top = where.Top;
+                var layout = kingdom.Layout;
+                var buildingsAll = layout.BuildingIdentifiers.ToArray();
+                var count = buildingsAll.Length;
+                // Buildings are spaced evenly round an ellipse; an empty layout divides by zero
+                // here, giving an infinite step, but the loop then draws nothing.
+                var amplitude = (double)MathHelper.TwoPi / count;
+                // Each building is a seventh of the width, and the horizontal radius keeps it
+                // inside: for 380, bsize is 54 and xrad is 163.
+                var bsize = (int)(size / 7.0);
+                var xrad = (size - bsize) / 2.0;
+                // The vertical radius shrinks with the ratio: with width 380 and vratio 0.75, 326
+                // × 0.75 / 2.1 gives about 116.
+                var yrad = (((size - bsize) * vratio) / (2.0 * (1.8 - vratio)));
+                var targetHeight = (int)(size * vratio);
+
+                var marketSize = where.Width;
+                var x2 = (int)(left + (size / 2.0) - (marketSize / 2.0));
+                // The pavement is centred, then pushed down by half the vertical radius so it sits
+                // under the ring of buildings.
+                var y2 = (int)(top + (size * vratio / 2.0) - (marketSize / 2.0) + (yrad / 2.0));
+                // A dark copy one pixel down and right is drawn first as a shadow under the
+                // pavement.
+                this.m_spriteBatch.Draw(this.m_textures.Misc.Pavement, new Rectangle(x2 + 1, y2 + 1, marketSize, (int)(marketSize * vratio)), new Color(0, 0, 0, 0.7f));
+                this.m_spriteBatch.Draw(this.m_textures.Misc.Pavement, new Rectangle(x2, y2, marketSize, (int)(marketSize * vratio)), new Color(1, 1, 1, 0.8f));
+
+                for (var i = 0; i < count; ++i)
+                {
+                    // The names are swapped: yValue is the horizontal coordinate from the sine and
+                    // xValue the vertical one from the cosine, as used in the rectangle below.
+                    var yValue = (int)(left + xrad + (xrad * Math.Sin(i * amplitude)));
+                    var xValue = (int)(top + yrad + (yrad * Math.Cos(i * amplitude)));
+                    this.m_spriteBatch.Draw(this.m_textures.Kingdoms.Buildings[buildingsAll[i]], new Rectangle(yValue, xValue, bsize, bsize), Color.White);
+                }
+
+                // The market icon is a fifth of the width, drawn last and centred on the box so it
+                // sits over the buildings.
+                var size2 = size / 5;
+                this.m_spriteBatch.Draw(this.m_textures.Kingdoms.Markets[layout.MarketIdentifier], new Rectangle((int)(left + (size / 2.0) - (size2 / 2.0)), (int)(top + (size * vratio / 2.0) - (size2 / 2.0)), size2, size2), Color.White);
+            }
+        }
+    }
+}
+#endregion BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms
+
+#region BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.Commodities.TradedPricesFactory
+namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.Commodities
+{
+    using System;
+    using System.Linq;
+    using BRITEVEX.GOTK.Core.Caravans;
+    using BRITEVEX.GOTK.Core.Economies.Commodities;
+    using BRITEVEX.GOTK.GUI.CoreExtensions.Utilities;
+    using BRITEVEX.GOTK.GUI.UI.Rendering.Prices;
+    using Microsoft.Xna.Framework;
+    using BRITEVEX.GOTK.GUI.UI.Rendering.Prices.PricesSet;
+
+    /// <summary>
+    /// Provides a method of creating traded price sets.
+    /// </summary>
+    internal static class TradedPricesFactory
+    {
+        /// <summary>
+        /// Creates a traded price set.
+        /// </summary>
+        /// <param name="priceFactory">
+        /// A factory for the creation of prices.
+        /// </param>
+        /// <param name="where">
+        /// Where it's going to go.
+        /// </param>
+        /// <param name="caravan">
+        /// The caravan in question.
+        /// </param>
+        /// <returns>
+        /// The renderable created.
+        /// </returns>
+        internal static IRenderable Create(
+            IPriceFactory priceFactory,
+            Rectangle where,
+            ICaravan caravan)
+        {
+            // Commodities are reordered to match the caravan's order, so each price lines up under
+            // its matching good.
+            var goods = Utilities.RearrangeCurrentKingdomCommoditiesToMatchCaravan(caravan);
+            // Each slot shows the commodity's current price value.
+            IRenderable single = PricesSetFactory.Create<ICommodity>(priceFactory, where, goods, x => x.Price.CurrentValue);
+            return single;
+        }
+    }
+}
+#endregion BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.Commodities.TradedPricesFactory

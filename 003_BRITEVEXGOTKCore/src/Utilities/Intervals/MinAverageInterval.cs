@@ -1,0 +1,32 @@
+using BRITEVEX.GOTK.Core.Utilities.GOTKRandom;
+using BRITEVEX.GOTK.Core.Utilities.Miscellaneous;
+
+namespace BRITEVEX.GOTK.Core.Utilities.Intervals
+{
+    /// <summary>
+    /// A random integer whose range is centred on the average, with the minimum as its lower edge.
+    /// </summary>
+    public sealed class MinAverageInterval : IInterval
+    {
+        private readonly int m_min;
+
+        private readonly int m_average;
+
+        public MinAverageInterval(int min, int average)
+        {
+            // Min may equal average but must not exceed it.
+            Assertions.AssertNonNegative(average-min, "Min cannot be larger than average");
+            
+            m_min = min;
+
+            m_average = average;
+        }
+
+        int IInterval.GetRandomWithin()
+        {
+            // The upper limit is exclusive; min 2 and average 5 give Next(2, 8), that is 2 to 7,
+            // and min equal to average always returns min.
+            return GOTKRandom.Instance.Next(m_min, 2 * m_average - m_min);
+        }
+    }
+}
