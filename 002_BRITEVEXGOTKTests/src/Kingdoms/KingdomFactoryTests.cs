@@ -102,7 +102,7 @@ namespace BRITEVEX.GOTK.Tests.Kingdoms
                 DescriptionGeneratorFactory.Create()
             );
 
-            int numKingdoms = Constants.KINGDOM_NAME_GENERATION_AMOUNT_LIMIT;
+            int numKingdoms = Core.Kingdoms.Names.Constants.KINGDOM_NAME_GENERATION_AMOUNT_LIMIT;
             List<IKingdom> kingdoms = new List<IKingdom>();
 
             for (int i = 0; i < numKingdoms; i++)

@@ -23,7 +23,7 @@ namespace BRITEVEX.GOTK.Tests.TestHelpers
 			// The area spans 0 to 100000 on both axes, leaving room for the location generator to
 			// spread kingdoms apart.
 			var opposite			= new Location(100000.0, 100000.0);
-			var gridArea			= (IArea)new Area(topLeft, opposite);
+			var gridArea			= new Area(topLeft, opposite);
 			var economyTemp			= EconomyFactory.Create();
 			// Kingdoms share the same economy the caravan is given, so prices they use come from
 			// one source.
@@ -40,8 +40,8 @@ namespace BRITEVEX.GOTK.Tests.TestHelpers
 			// The caravan starts at the first kingdom, so kingdomQuantity must be at least one or
 			// First throws.
 			var caravanTemp			= CaravanFactory.Create(foodGoldStore:	FoodGoldStoreFactory.Create(1000, 1000),
-															startingKingdom:kingdomsTemp.First(),
-															kingdoms:		kingdomsTemp,
+															initialKingdom:kingdomsTemp.First(),
+															availableKingdoms:	kingdomsTemp,
 															economy:		economyTemp);
 
 			economy					= economyTemp;

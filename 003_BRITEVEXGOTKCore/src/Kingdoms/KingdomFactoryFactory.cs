@@ -1,4 +1,5 @@
 using BRITEVEX.GOTK.Core.Economies;
+using BRITEVEX.GOTK.Core.Economies.Commodities;
 using BRITEVEX.GOTK.Core.Economies.Goods;
 using BRITEVEX.GOTK.Core.Kingdoms.Descriptions;
 using BRITEVEX.GOTK.Core.Kingdoms.Locations;

@@ -142,7 +142,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Routes
                 new ICommodity[0],
                 new Location(10, 10),
                 1002);
-            var third = new Kingdom(
+            IKingdom third = new Kingdom(
                 "desc",
                 "third",
                 new ICommodity[0],
@@ -153,7 +153,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Routes
             // The disabled kingdom is placed between the others so the filter, not list order,
             // decides the result.
             var kingdoms = new[] { first, third, second };
-            var routeFactory = new RouteFactory(kingdoms);
+            IRouteFactory routeFactory = new RouteFactory(kingdoms);
 
             // Act
             var reachable = routeFactory.GetReachableRoutes(first, 100000, 0.01);
@@ -188,7 +188,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Routes
                 new BRITEVEX.GOTK.Core.Kingdoms.Locations.Location(10 + distance, 10),
                 1002);
             var kingdoms = new[] { source, destination };
-            var routeFactory = new RouteFactory(kingdoms);
+            IRouteFactory routeFactory = new RouteFactory(kingdoms);
 
             // Act
             var calculatedCost = routeFactory.CalculateTravelCost(source, destination, foodPerDistance);
@@ -209,7 +209,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Routes
             double foodPerDistance)
         {
             // Arrange
-            var source = new BRITEVEX.GOTK.Core.Kingdoms.Kingdom(
+            IKingdom source = new BRITEVEX.GOTK.Core.Kingdoms.Kingdom(
                 "desc",
                 "first",
                 new ICommodity[0],
@@ -222,7 +222,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Routes
                 new BRITEVEX.GOTK.Core.Kingdoms.Locations.Location(10 + distance, 10),
                 1002);
             var kingdoms = new[] { source, destination };
-            var routeFactory = new RouteFactory(kingdoms);
+            IRouteFactory routeFactory = new RouteFactory(kingdoms);
 
             // Act
             System.Func<int> calculateCost = () => routeFactory.CalculateTravelCost(source, destination, foodPerDistance);

@@ -35,7 +35,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
 		{
 			// The caravan holds gemstones only, so asking about opium must be refused.
 			var traider				= (ITradingCaravan)new TradingCaravan(foodGoldStore: null,
-																		  items: new IInventoryItem[] { this.m_inventoryItemFactory.Create(GoodsPresets.GEMSTONES) });
+																		  inventory: new IInventoryItem[] { this.m_inventoryItemFactory.Create(GoodsPresets.GEMSTONES) });
 			var commodity			= this.m_commodityFactory.Create(GoodsPresets.OPIUM);
 
 			var result				= ITradingCaravanExtensions.CanTrade(traider, commodity);
@@ -49,7 +49,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
 			// Two separate inventory entries for the same goods count as ambiguous, and CanTrade
 			// refuses rather than picking one.
 			var traider				= (ITradingCaravan)new TradingCaravan(foodGoldStore:	null,
-																		  items:			new IInventoryItem[] { this.m_inventoryItemFactory.Create(GoodsPresets.GEMSTONES),
+																		  inventory:			new IInventoryItem[] { this.m_inventoryItemFactory.Create(GoodsPresets.GEMSTONES),
 																																					  this.m_inventoryItemFactory.Create(GoodsPresets.GEMSTONES)});
 			var commodity			= this.m_commodityFactory.Create(GoodsPresets.GEMSTONES);
 
@@ -62,7 +62,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
 		public void CanTrade_Success()
 		{
 			var traider = (ITradingCaravan)new TradingCaravan(foodGoldStore: null,
-															  items: new IInventoryItem[] { this.m_inventoryItemFactory.Create(GoodsPresets.GEMSTONES) });
+															  inventory: new IInventoryItem[] { this.m_inventoryItemFactory.Create(GoodsPresets.GEMSTONES) });
 			var commodity = this.m_commodityFactory.Create(GoodsPresets.GEMSTONES);
 
 			var result = ITradingCaravanExtensions.CanTrade(traider, commodity);
@@ -75,10 +75,10 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
 		{
 			// The goods differ from the held gemstones and have a zero price, so false here may
 			// come from either rule.
-			var goods				= ZeroPricedCommodityCreator.Create(MaterialType.NONE);
+			var goods				= ZeroPricedCommodityCreator.Create(MaterialType.Opium);
 			var inventoryItems		= new IInventoryItem[] { this.m_inventoryItemFactory.Create(GoodsPresets.GEMSTONES) };
 			var traider				= (ITradingCaravan)new TradingCaravan(foodGoldStore:	null,
-																		  items:			inventoryItems);
+																		  inventory:			inventoryItems);
 
 			var result				= ITradingCaravanExtensions.CanTrade(traider, goods);
 

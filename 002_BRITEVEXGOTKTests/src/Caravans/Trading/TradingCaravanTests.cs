@@ -32,12 +32,12 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
         {
             // Amount is rejected before any stock or gold matters, so an empty gemstone item and
             // 100 gold are enough.
-            IFoodGoldStore foodGoldStore = new FoodGoldStore(0, 100, 2);
+            IFoodGoldStore foodGoldStore = new BRITEVEX.GOTK.Core.Caravans.FoodGoldStore.FoodGoldStore(0, 100, 2);
 
             var inventoryItem = new InventoryItem(
                 GoodsPresets.GEMSTONES, new Quantity(), 0);
 
-            var caravan = new TradingCaravan(
+            ITradingCaravan caravan = new TradingCaravan(
                 foodGoldStore, new[] { inventoryItem });
 
             // Same goods as the inventory item, so the only fault left for Sell to find is the
@@ -54,12 +54,12 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
         [Test]
         public void Sell_NoSuchInventoryItem_Failure()
         {
-            IFoodGoldStore foodGoldStore = new FoodGoldStore(0, 100, 2);
+            IFoodGoldStore foodGoldStore = new BRITEVEX.GOTK.Core.Caravans.FoodGoldStore.FoodGoldStore(0, 100, 2);
 
             var inventoryItem = new InventoryItem(
                 GoodsPresets.GEMSTONES, new Quantity(), 0);
 
-            var caravan = new TradingCaravan(
+            ITradingCaravan caravan = new TradingCaravan(
                 foodGoldStore, new[] { inventoryItem });
 
             // Opium against a gemstone-only inventory: no item matches, and the message must say
@@ -79,7 +79,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
         [Test]
         public void Sell_TooManyInventoryMatches_Failure()
         {
-            IFoodGoldStore foodGoldStore = new FoodGoldStore(0, 100, 2);
+            IFoodGoldStore foodGoldStore = new BRITEVEX.GOTK.Core.Caravans.FoodGoldStore.FoodGoldStore(0, 100, 2);
 
             var inventoryItem = new InventoryItem(
                 GoodsPresets.GEMSTONES, new Quantity(), 0);
@@ -89,7 +89,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
             var differentIDInventoryItem = new InventoryItem(
                 GoodsPresets.GEMSTONES, new Quantity(), 1);
 
-            var caravan = new TradingCaravan(
+            ITradingCaravan caravan = new TradingCaravan(
                 foodGoldStore,
                 new[] { inventoryItem, differentIDInventoryItem });
 
@@ -133,7 +133,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
             // An odd starting gold makes an off-by-one in the payout show up in the assertion.
             int initialGold = 251;
 
-            IFoodGoldStore foodGoldStore = new FoodGoldStore(0, initialGold, 2);
+            IFoodGoldStore foodGoldStore = new BRITEVEX.GOTK.Core.Caravans.FoodGoldStore.FoodGoldStore(0, initialGold, 2);
 
             var inventoryItem = new InventoryItem(
                 GoodsPresets.OPIUM,
@@ -168,10 +168,10 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
             // Checked against gemstone inventory with plenty of stock and gold, so the zero price
             // is the only reason left for the sale to fail.
             ICommodity zeroPricedCommodity = ZeroPricedCommodityCreator
-                .Create(MaterialType.Food);
+                .Create(MaterialType.Gemstones);
 
             ITradingCaravan caravan = new TradingCaravan(
-                new FoodGoldStore(0, 10000, 2),
+                new BRITEVEX.GOTK.Core.Caravans.FoodGoldStore.FoodGoldStore(0, 10000, 2),
                 new[] {
                     new InventoryItem(
                         GoodsPresets.GEMSTONES,
@@ -196,12 +196,12 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
         public void Buy_InvalidAmount_Failure(
             int amount)
         {
-            IFoodGoldStore foodGoldStore = new FoodGoldStore(0, 100, 2);
+            IFoodGoldStore foodGoldStore = new BRITEVEX.GOTK.Core.Caravans.FoodGoldStore.FoodGoldStore(0, 100, 2);
 
             var inventoryItem = new InventoryItem(
                 GoodsPresets.GEMSTONES, new Quantity(), 0);
 
-            var caravan = new TradingCaravan(
+            ITradingCaravan caravan = new TradingCaravan(
                 foodGoldStore, new[] { inventoryItem });
 
             ICommodity commodity = m_commodityFactory
@@ -216,12 +216,12 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
         [Test]
         public void Buy_NoSuchInventoryItem_Failure()
         {
-            IFoodGoldStore foodGoldStore = new FoodGoldStore(0, 100, 2);
+            IFoodGoldStore foodGoldStore = new BRITEVEX.GOTK.Core.Caravans.FoodGoldStore.FoodGoldStore(0, 100, 2);
 
             var inventoryItem = new InventoryItem(
                 GoodsPresets.GEMSTONES, new Quantity(), 0);
 
-            var caravan = new TradingCaravan(
+            ITradingCaravan caravan = new TradingCaravan(
                 foodGoldStore, new[] { inventoryItem });
 
             ICommodity commodity = m_commodityFactory
@@ -239,7 +239,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
         [Test]
         public void Buy_TooManyInventoryMatches_Failure()
         {
-            IFoodGoldStore foodGoldStore = new FoodGoldStore(0, 100, 2);
+            IFoodGoldStore foodGoldStore = new BRITEVEX.GOTK.Core.Caravans.FoodGoldStore.FoodGoldStore(0, 100, 2);
 
             var inventoryItem = new InventoryItem(
                 GoodsPresets.GEMSTONES, new Quantity(), 0);
@@ -247,7 +247,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
             var differentIDInventoryItem = new InventoryItem(
                 GoodsPresets.GEMSTONES, new Quantity(), 1);
 
-            var caravan = new TradingCaravan(
+            ITradingCaravan caravan = new TradingCaravan(
                 foodGoldStore,
                 new[] { inventoryItem, differentIDInventoryItem });
 
@@ -292,7 +292,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
             // exactly zero gold and the test also checks that spending down to zero is allowed.
             int initialGold = commodity.Price.CurrentValue * initialCommodityQuantity;
 
-            IFoodGoldStore foodGoldStore = new FoodGoldStore(0, initialGold, 2);
+            IFoodGoldStore foodGoldStore = new BRITEVEX.GOTK.Core.Caravans.FoodGoldStore.FoodGoldStore(0, initialGold, 2);
 
             // The caravan starts with none of the goods, so afterwards its quantity must equal the
             // amount bought.
@@ -332,11 +332,11 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
         public void Buy_CommodityPriceIsNotPositive_Failure()
         {
             ICommodity zeroPricedCommodity = ZeroPricedCommodityCreator
-                .Create(MaterialType.Food);
+                .Create(MaterialType.Gemstones);
 
             // The gold is large enough that only the zero price can cause the failure.
             ITradingCaravan caravan = new TradingCaravan(
-                new FoodGoldStore(0, 10000, 2),
+                new BRITEVEX.GOTK.Core.Caravans.FoodGoldStore.FoodGoldStore(0, 10000, 2),
                 new[] {
                     new InventoryItem(
                         GoodsPresets.GEMSTONES,

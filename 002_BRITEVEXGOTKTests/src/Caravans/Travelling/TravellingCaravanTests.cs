@@ -35,7 +35,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Travelling
 			IKingdom[] kingdoms = new[] { source };
 
 			ITravellingCaravan caravan = new TravellingCaravan(new RouteFactory(kingdoms), FoodGoldStoreFactory.Create(200, 200),
-				source, () => Constants.CARAVAN_FOOD_COST_PER_UNIT_OF_DISTANCE, kingdoms);
+				source, () => Core.Caravans.Constants.CARAVAN_FOOD_COST_PER_UNIT_OF_DISTANCE, kingdoms);
 
 			// ReSharper disable once AccessToModifiedClosure
 			ArgumentException ex = Assert.Throws<ArgumentException>(() => caravan.TravelVia(new Route(source, 0)));
@@ -55,7 +55,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Travelling
 			IKingdom[] availableKingdoms = new[] { source };
 
 			ITravellingCaravan caravan = new TravellingCaravan(new RouteFactory(availableKingdoms), FoodGoldStoreFactory.Create(200, 200),
-				source, () => Constants.CARAVAN_FOOD_COST_PER_UNIT_OF_DISTANCE, availableKingdoms);
+				source, () => Core.Caravans.Constants.CARAVAN_FOOD_COST_PER_UNIT_OF_DISTANCE, availableKingdoms);
 
 			// ReSharper disable once AccessToModifiedClosure
 			ArgumentException ex = Assert.Throws<ArgumentException>(() => caravan.TravelVia(new Route(destination, 0)));
@@ -93,7 +93,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Travelling
 				new Location(kingdomSourceXCoordinate, 10), 1001);
 			IKingdom kingdomB = new Kingdom("desc", "second", new[] { m_commodityFactory.Create(GoodsPresets.OPIUM) },
 				new Location(kingdomDestinationXCoordinate, 10), 1002);
-			double multiplier = Constants.CARAVAN_FOOD_COST_PER_UNIT_OF_DISTANCE;
+			double multiplier = Core.Caravans.Constants.CARAVAN_FOOD_COST_PER_UNIT_OF_DISTANCE;
 			// The food is truncated to an int, e.g. cost per unit times 11 units, rounded down.
 			int foodFinalCount = (int)(multiplier*enoughFoodForUnitsOfDistance);
 			IKingdom[] kingdoms = new[] { kingdomA, kingdomB };

@@ -18,7 +18,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Upgrading
 		public void CalculatePriceFor_InvalidAmount(int amount)
 		{
 			// ReSharper disable once AccessToModifiedClosure
-			IUpgrade upgrade = new Upgrade(1, UpgradeType.PowerfulDraughtHorses, 10, new LimitedQuantity(20), String.Empty,
+			IUpgrade upgrade = new Upgrade(1, UpgradeType.PurebredHorses, 10, new LimitedQuantity(20), String.Empty,
 				String.Empty);
 
 			// ReSharper disable once AccessToModifiedClosure
@@ -30,7 +30,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Upgrading
 		{
 			int initialPrice = 13;
 			int amount = 21;
-			IUpgrade upgrade = new Upgrade(1, UpgradeType.PowerfulDraughtHorses, initialPrice, new LimitedQuantity(20),
+			IUpgrade upgrade = new Upgrade(1, UpgradeType.PurebredHorses, initialPrice, new LimitedQuantity(20),
 				String.Empty, 
 				String.Empty);
 
@@ -55,7 +55,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Upgrading
 		[Test]
 		public void Equals_AreNotEqual()
 		{
-			IUpgrade upgradeA = new Upgrade(1, UpgradeType.BetterCompany, 10, new LimitedQuantity(20), String.Empty, 
+			IUpgrade upgradeA = new Upgrade(1, UpgradeType.Swordsmen, 10, new LimitedQuantity(20), String.Empty, 
 				String.Empty);
 			IUpgrade upgradeB = new Upgrade(2, UpgradeType.PurebredHorses, 10, new LimitedQuantity(20), String.Empty, 
 				String.Empty);

@@ -26,11 +26,11 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Upgrading
             IUpgradingCaravan caravan = new UpgradingCaravan(
                 foodGoldStore,
                 new[] { UpgradesPresets
-                    .Generators[UpgradeType.Capacity]
+                    .Generators[UpgradeType.SteelLocks]
                     .Invoke(1) });
 
             IUpgrade horses = UpgradesPresets
-                .Generators[UpgradeType.Horses]
+                .Generators[UpgradeType.PurebredHorses]
                 .Invoke(2);
 
             Assert.Throws<ArgumentException>(() =>
@@ -48,7 +48,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Upgrading
                 .Create(100000, goldAmount);
 
             IUpgrade upgrade = UpgradesPresets
-                .Generators[UpgradeType.Horses]
+                .Generators[UpgradeType.PurebredHorses]
                 .Invoke(2);
 
             int quantityBefore = upgrade.Quantity.CurrentValue;
@@ -58,7 +58,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Upgrading
             IUpgradingCaravan caravan = new UpgradingCaravan(
                 foodGoldStore,
                 new[] { UpgradesPresets
-                    .Generators[UpgradeType.Capacity]
+                    .Generators[UpgradeType.SteelLocks]
                     .Invoke(1), upgrade });
 
             caravan.Buy(upgrade, 1);

@@ -180,7 +180,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Commodities
             {
                 // The initial value is drawn from 50..150000, mostly above the maximum of 1000; it
                 // must be clamped at construction, and the million runs cover many draws.
-                var insideIntervalQuantity = new CommodityQuantity(new BoundaryInclusiveInterval(50,upperBound * 150), new SingleValueInterval(0), new SingleValueInterval(upperBound), new SingleValueInterval(0));
+                ICommodityQuantity insideIntervalQuantity = new CommodityQuantity(new BoundaryInclusiveInterval(50,upperBound * 150), new SingleValueInterval(0), new SingleValueInterval(upperBound), new SingleValueInterval(0));
 
                 // assert
                 Assert.IsTrue(insideIntervalQuantity.CurrentValue <= upperBound);
@@ -198,7 +198,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Commodities
             {
                 // Here every possible draw is above the maximum of 2, so each run exercises
                 // clamping.
-                var insideIntervalQuantity = new CommodityQuantity(new BoundaryInclusiveInterval(50,150000), new SingleValueInterval(0), new SingleValueInterval(upperBound), new SingleValueInterval(0));
+                ICommodityQuantity insideIntervalQuantity = new CommodityQuantity(new BoundaryInclusiveInterval(50,150000), new SingleValueInterval(0), new SingleValueInterval(upperBound), new SingleValueInterval(0));
 
                 // assert
                 Assert.IsTrue(insideIntervalQuantity.CurrentValue <= upperBound);

@@ -61,7 +61,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Goods
                 highBound: 10000);
             IGood good = new Good(MaterialsPresets.GEMSTONES, priceBoundaries);
 
-            var initialPrice = new Price(
+            IPrice initialPrice = new Price(
                 priceBoundaries,
                 new SingleValueInterval(1));
 
@@ -72,7 +72,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Goods
             while (good.PriceBoundaries.HighBound >= initialLowBound
                    && counter < 1000000)
             {
-                good.ChangePopularity(GoodPopularityShiftType.LowerPopularity);
+                good.ChangePopularity(GoodPopularityShiftType.LessPopular);
                 counter++;
             }
 
@@ -91,7 +91,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Goods
                 highBound: initialHighBound);
             IGood good = new Good(MaterialsPresets.GEMSTONES, priceBoundaries);
 
-            var initialPrice = new Price(
+            IPrice initialPrice = new Price(
                 priceBoundaries,
                 new SingleValueInterval(1));
 
@@ -102,7 +102,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Goods
             while (good.PriceBoundaries.LowBound <= initialHighBound
                    && counter < 1000000)
             {
-                good.ChangePopularity(GoodPopularityShiftType.HigherPopularity);
+                good.ChangePopularity(GoodPopularityShiftType.MorePopular);
                 counter++;
             }
 
@@ -130,7 +130,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Goods
             const int iterations = 100000;
             for (int i = 0; i < iterations; i++)
             {
-                good.ChangePopularity(GoodPopularityShiftType.LowerPopularity);
+                good.ChangePopularity(GoodPopularityShiftType.LessPopular);
             }
 
             // assert
@@ -158,7 +158,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Goods
             const int iterations = 100000;
             for (int i = 0; i < iterations; i++)
             {
-                good1.ChangePopularity(GoodPopularityShiftType.LowerPopularity);
+                good1.ChangePopularity(GoodPopularityShiftType.LessPopular);
             }
 
             // assert
@@ -192,7 +192,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Goods
             const int iterations = 100000;
             for (int i = 0; i < iterations; i++)
             {
-                good1.ChangePopularity(GoodPopularityShiftType.LowerPopularity);
+                good1.ChangePopularity(GoodPopularityShiftType.LessPopular);
             }
 
             // assert

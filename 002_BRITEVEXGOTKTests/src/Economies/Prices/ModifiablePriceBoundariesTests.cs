@@ -16,7 +16,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Prices {
             // 100000 decreases drive the bounds to their floor, and the check runs after every
             // step, so even one step below zero fails the test.
             for (int i = 0; i < 100000; i++) {
-                mpb.Modify(modificationType: PriceBoundariesModificationTypes.Decrease);
+                mpb.Modify(type: PriceBoundariesModificationTypes.Decrease);
                 Assert.IsTrue(mpb.LowBound >= 0);
                 Assert.IsTrue(mpb.HighBound >= 0);
             }
@@ -29,7 +29,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Prices {
             // The loop ends only if the low bound actually reaches 0, so decreases must eventually
             // get there.
             while(mpb.LowBound > 0) {
-                mpb.Modify(modificationType: PriceBoundariesModificationTypes.Decrease);
+                mpb.Modify(type: PriceBoundariesModificationTypes.Decrease);
             }
 
             // Once the low bound is 0, the high bound must still be above 0, so the range never
@@ -44,7 +44,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Prices {
             
             // Basically decreasing should never make it so that the low bound is greater than the high bound
             for(int i = 0; i < 100000; i++) {
-                mpb.Modify(modificationType: PriceBoundariesModificationTypes.Decrease);
+                mpb.Modify(type: PriceBoundariesModificationTypes.Decrease);
                 Assert.IsTrue(mpb.LowBound <= mpb.HighBound);
             }
         }
@@ -53,11 +53,11 @@ namespace BRITEVEX.GOTK.Tests.Economies.Prices {
         public void Modify_Decrease_LowRemainsLessThanHigh_Close_Margin() {
             // The high bound comes from a margin of 0.1% above the low bound, so the two bounds
             // start close together.
-            IModifiablePriceBoundaries mpb = new ModifiablePriceBoundaries(lowBound: 10000, highBoundMargin: 0.001m);
+            IModifiablePriceBoundaries mpb = new ModifiablePriceBoundaries(lowBound: 10000, margin: 0.001m);
             
             // Basically decreasing should never make it so that the low bound is greater than the high bound
             for(int i = 0; i < 100000; i++) {
-                mpb.Modify(modificationType: PriceBoundariesModificationTypes.Decrease);
+                mpb.Modify(type: PriceBoundariesModificationTypes.Decrease);
                 Assert.IsTrue(mpb.LowBound <= mpb.HighBound);
             }
         }
@@ -69,7 +69,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Prices {
             
             // Basically decreasing should never make it so that the low bound is greater than the high bound
             for(int i = 0; i < 100000; i++) {
-                mpb.Modify(modificationType: PriceBoundariesModificationTypes.Decrease);
+                mpb.Modify(type: PriceBoundariesModificationTypes.Decrease);
                 Assert.IsTrue(mpb.LowBound <= mpb.HighBound);
             }
         }
@@ -82,7 +82,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Prices {
             
             // Basically decreasing should never make it so that the low bound is greater than the high bound
             for(int i = 0; i < 100000; i++) {
-                mpb.Modify(modificationType: PriceBoundariesModificationTypes.Decrease);
+                mpb.Modify(type: PriceBoundariesModificationTypes.Decrease);
                 Assert.IsTrue(mpb.LowBound <= mpb.HighBound);
             }
         }
@@ -92,7 +92,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Prices {
             IModifiablePriceBoundaries mpb = new ModifiablePriceBoundaries(lowBound: 0, highBound: 0);
 
             for (int i = 0; i < 100000; i++) {
-                mpb.Modify(modificationType: PriceBoundariesModificationTypes.Decrease);
+                mpb.Modify(type: PriceBoundariesModificationTypes.Decrease);
                 Assert.IsTrue(mpb.LowBound >= 0);
                 Assert.IsTrue(mpb.HighBound >= 0);
             }
@@ -106,7 +106,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Prices {
             
             // Basically increasing should never make it so that the low bound is greater than the high bound
             for(int i = 0; i < 100000; i++) {
-                mpb.Modify(modificationType: PriceBoundariesModificationTypes.Increase);
+                mpb.Modify(type: PriceBoundariesModificationTypes.Increase);
                 Assert.IsTrue(mpb.LowBound <= mpb.HighBound);
             }
         }
@@ -118,7 +118,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Prices {
             
             // Basically decreasing should never make it so that the low bound is greater than the high bound
             for(int i = 0; i < 100000; i++) {
-                mpb.Modify(modificationType: PriceBoundariesModificationTypes.Decrease);
+                mpb.Modify(type: PriceBoundariesModificationTypes.Decrease);
                 Assert.IsTrue(mpb.LowBound <= mpb.HighBound);
             }
         }
@@ -130,7 +130,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Prices {
             IModifiablePriceBoundaries mpb = new ModifiablePriceBoundaries(lowBound: 100, highBound: 150);
 
             for (int i = 0; i < 100000; i++) {
-                mpb.Modify(modificationType: PriceBoundariesModificationTypes.Increase);
+                mpb.Modify(type: PriceBoundariesModificationTypes.Increase);
                 Assert.IsTrue(mpb.LowBound <= Constants.PRICE_BOUNDARY_ABSOLUTE_LIMIT);
                 Assert.IsTrue(mpb.HighBound <= Constants.PRICE_BOUNDARY_ABSOLUTE_LIMIT);
             }
@@ -150,7 +150,7 @@ namespace BRITEVEX.GOTK.Tests.Economies.Prices {
             Assert.Throws<System.ArgumentException>(() => {
                 // Even a tiny negative margin would give a high bound below the low bound, so it
                 // must throw.
-                new ModifiablePriceBoundaries(lowBound: 20, highBoundMargin: -0.00001m);
+                new ModifiablePriceBoundaries(lowBound: 20, margin: -0.00001m);
             });
         }
     }

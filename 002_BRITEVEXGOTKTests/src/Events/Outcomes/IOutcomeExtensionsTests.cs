@@ -18,7 +18,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Outcomes
 												new IUpgradeOutcome[]	{ },
 												new FoodGoldOutcome(),
 												"desc",
-												Perception.UNSEEN);
+												Perception.Neutral);
 
 			Assert.AreEqual(false, outcome.HasAnyChanges());
 		}
@@ -32,7 +32,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Outcomes
 												new IUpgradeOutcome[]	{ },
 												new FoodGoldOutcome(),
 												"desc",
-												Perception.UNSEEN);
+												Perception.Neutral);
 
 			Assert.AreEqual(true, outcome.HasAnyChanges());
 		}
@@ -44,7 +44,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Outcomes
 												new IUpgradeOutcome[1],
 												new FoodGoldOutcome(),
 												"desc",
-												Perception.UNSEEN);
+												Perception.Neutral);
 
 			Assert.AreEqual(true, outcome.HasAnyChanges());
 		}
@@ -57,7 +57,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Outcomes
 												new IUpgradeOutcome[] { },
 												new FoodGoldOutcome(1, 2),
 												"desc",
-												Perception.UNSEEN);
+												Perception.Neutral);
 
 			Assert.AreEqual(true, outcome.HasAnyChanges());
 		}

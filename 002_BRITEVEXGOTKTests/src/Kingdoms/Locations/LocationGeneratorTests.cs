@@ -13,8 +13,8 @@ namespace BRITEVEX.GOTK.Tests.Kingdoms.Locations
 		{
 			// A 4000 by 2000 area must fit 50 locations spaced more than KINGDOM_RADIUS apart.
 			Area area = new Area(
-				new Location(xCoord: 0.0, yCoord: 0.0),
-				new Location(xCoord: 4000.0, yCoord: 2000.0));
+				new Location(x: 0.0, y: 0.0),
+				new Location(x: 4000.0, y: 2000.0));
 			ILocationGenerator generator = LocationGeneratorFactory.Create(area);
 			int locations = 50;
 
@@ -36,8 +36,8 @@ namespace BRITEVEX.GOTK.Tests.Kingdoms.Locations
 			// Non-zero, fractional origin checks placement does not assume the area starts at
 			// zero.
 			Area area = new Area(
-				new Location(xCoord: 133700.553, yCoord: 53200.114),
-				new Location(xCoord: 2000000.0, yCoord: 100000.0));
+				new Location(x: 133700.553, y: 53200.114),
+				new Location(x: 2000000.0, y: 100000.0));
 			ILocationGenerator generator = LocationGeneratorFactory.Create(area);
 			int locations = 5000;
 

@@ -12,7 +12,7 @@ namespace BRITEVEX.GOTK.Tests.Utilities.Intervals
         {
             var min = 500;
             var margin = 0.9M;
-            var minMarginInterval = new MinMarginInterval(min, margin);
+            IInterval minMarginInterval = new MinMarginInterval(min, margin);
 
             // A million draws keep a rare value below the minimum from slipping through by chance;
             // each draw is checked on its own.
@@ -29,7 +29,7 @@ namespace BRITEVEX.GOTK.Tests.Utilities.Intervals
         {
             var min = 10;
             var margin = 0.0M;
-            var minMarginInterval = new MinMarginInterval(min, margin);
+            IInterval minMarginInterval = new MinMarginInterval(min, margin);
 
             // With a zero margin the interval holds only the minimum, so every draw must equal it
             // exactly.

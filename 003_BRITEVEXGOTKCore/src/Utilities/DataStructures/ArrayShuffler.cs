@@ -9,7 +9,7 @@ namespace BRITEVEX.GOTK.Core.Utilities.DataStructures
     {
         private static readonly int SHUFFLE_COUNT = 10000;
 
-        public static void ShuffleInPlace<T>(T[] array)
+        public static void ShuffleInPlace<T>(this T[] array)
         {
             // Null and empty arrays are left untouched.
             if(array == null || array.Length == 0)

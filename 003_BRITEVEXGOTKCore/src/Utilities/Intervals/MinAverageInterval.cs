@@ -26,7 +26,7 @@ namespace BRITEVEX.GOTK.Core.Utilities.Intervals
         {
             // The upper limit is exclusive; min 2 and average 5 give Next(2, 8), that is 2 to 7,
             // and min equal to average always returns min.
-            return GOTKRandom.Instance.Next(m_min, 2 * m_average - m_min);
+            return GOTKRandom.GOTKRandom.Instance.Next(m_min, 2 * m_average - m_min);
         }
     }
 }

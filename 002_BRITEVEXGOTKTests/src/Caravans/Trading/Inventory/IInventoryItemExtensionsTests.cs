@@ -55,7 +55,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading.Inventory
             out IInventoryItem inventoryItem)
         {
             // arrange
-            var commodityFactory = new CommodityFactory();
+            ICommodityFactory commodityFactory = new CommodityFactory();
             // The same commodity instance is repeated, so the count of 2 yields duplicates of one
             // good rather than two distinct goods.
             var commodity = commodityFactory.Create(GoodsPresets.GEMSTONES);
@@ -74,7 +74,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading.Inventory
                 0L);
             // The item uses the same gemstone preset as the commodity, so exactly one match exists
             // when the count is 1.
-            inventoryItem = new InventoryItem(GoodsPresets.GEMSTONES);
+            inventoryItem = InventoryItemFactoryFactory.Create().Create(GoodsPresets.GEMSTONES);
         }
     }
 }

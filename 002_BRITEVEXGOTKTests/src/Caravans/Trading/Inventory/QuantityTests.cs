@@ -22,7 +22,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading.Inventory
         [Test]
         public void Constructor_Valid()
         {
-            var quantity = new Quantity(3);
+            IQuantity quantity = new Quantity(3);
             Assert.AreEqual(3, quantity.CurrentValue);
         }
 
@@ -34,14 +34,14 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading.Inventory
         [TestCase(-1)]
         public void Add_Invalid(int value)
         {
-            var quantity = new Quantity(3);
+            IQuantity quantity = new Quantity(3);
             Assert.Throws<ArgumentException>(() => quantity.Add(value));
         }
 
         [Test]
         public void Add_Success()
         {
-            var quantity = new Quantity(3);
+            IQuantity quantity = new Quantity(3);
             quantity.Add(5);
             Assert.AreEqual(8, quantity.CurrentValue);
         }
@@ -50,7 +50,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading.Inventory
         [TestCase(-1)]
         public void Remove_Invalid(int value)
         {
-            var quantity = new Quantity(3);
+            IQuantity quantity = new Quantity(3);
             Assert.Throws<ArgumentException>(() => quantity.Remove(value));
         }
 
@@ -64,7 +64,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading.Inventory
         [TestCase(10, 11)] // Test closeness
         public void Remove_TooMuch(int initial, int value)
         {
-            var quantity = new Quantity(initial);
+            IQuantity quantity = new Quantity(initial);
             Assert.Throws<ArgumentException>(() => quantity.Remove(value));
         }
 
@@ -77,7 +77,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading.Inventory
         [TestCase(100, 100)] // Close numbers
         public void Remove_Success(int initial, int value)
         {
-            var quantity = new Quantity(initial);
+            IQuantity quantity = new Quantity(initial);
             quantity.Remove(value);
             Assert.AreEqual(initial - value, quantity.CurrentValue);
         }

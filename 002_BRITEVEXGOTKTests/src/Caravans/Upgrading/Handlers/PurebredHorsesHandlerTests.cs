@@ -25,7 +25,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Upgrading.Handlers
 		[TestCase(1), TestCase(5)]
 		public void GetModifiedValue_MatchedUpgrade(int upgradeQuantity)
 		{
-			IUpgrade upgradeA = new Upgrade(1, UpgradeType.TightNegotiations, 10, new LimitedQuantity(20), String.Empty, 
+			IUpgrade upgradeA = new Upgrade(1, UpgradeType.SteelLocks, 10, new LimitedQuantity(20), String.Empty, 
 				String.Empty);
 			// The first constructor argument of LimitedQuantity is the bought quantity that drives
 			// the discount.

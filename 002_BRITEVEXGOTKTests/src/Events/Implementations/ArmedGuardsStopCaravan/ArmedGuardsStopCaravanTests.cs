@@ -66,7 +66,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.ArmedGuardsStopCaravan
 
             IOutcome actual = evt.GetOutcome();
 
-            Assert.AreEqual(Perception.Negative, actual.Perception);
+            Assert.AreEqual(Perception.Adverse, actual.Perception);
 
             Assert.IsTrue(
                 caravan

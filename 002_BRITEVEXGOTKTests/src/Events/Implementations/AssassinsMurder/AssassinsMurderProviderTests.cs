@@ -31,7 +31,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.AssassinsMurder
         {
             // A melee upgrade that is present but holds zero units must behave the same as having
             // none.
-            var swordsmen = new Upgrade(1, UpgradeType.MELEE_SOLDIER, 1, new LimitedQuantity(0), string.Empty, string.Empty);
+            var swordsmen = new Upgrade(1, UpgradeType.Swordsmen, 1, new LimitedQuantity(0), string.Empty, string.Empty);
             IUpgradingCaravan upgradingCaravan = new UpgradingCaravan(null, new []{swordsmen});
             ICaravan caravan = new Caravan(null, null, null, upgradingCaravan);
             IEventProvider provider = new BRITEVEX.GOTK.Core.Events.Implementations.AssassinsMurder.AssassinsMurderProvider(caravan);
@@ -44,7 +44,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.AssassinsMurder
         {
             // A full stock of ten melee soldiers makes the event possible, but it must still stay
             // random.
-            var swordsmen = new Upgrade(1, UpgradeType.MELEE_SOLDIER, 1, new LimitedQuantity(10, 10), string.Empty, string.Empty);
+            var swordsmen = new Upgrade(1, UpgradeType.Swordsmen, 1, new LimitedQuantity(10, 10), string.Empty, string.Empty);
             IUpgradingCaravan upgradingCaravan = new UpgradingCaravan(null, new[]{swordsmen});
             ICaravan caravan = new Caravan(null, null, null, upgradingCaravan);
             IEventProvider provider = new BRITEVEX.GOTK.Core.Events.Implementations.AssassinsMurder.AssassinsMurderProvider(caravan);
@@ -55,7 +55,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.AssassinsMurder
         [Test]
         public void TryProvide_DoesntAlwaysProvide_False()
         {
-            var swordsmen = new Upgrade(1, UpgradeType.MELEE_SOLDIER, 1, new LimitedQuantity(10, 10), string.Empty, string.Empty);
+            var swordsmen = new Upgrade(1, UpgradeType.Swordsmen, 1, new LimitedQuantity(10, 10), string.Empty, string.Empty);
             IUpgradingCaravan upgradingCaravan = new UpgradingCaravan(null, new [] { swordsmen });
             ICaravan caravan = new Caravan(null, null, null, upgradingCaravan);
             IEventProvider provider = new BRITEVEX.GOTK.Core.Events.Implementations.AssassinsMurder.AssassinsMurderProvider(caravan);

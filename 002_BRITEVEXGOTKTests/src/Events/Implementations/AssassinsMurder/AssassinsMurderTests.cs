@@ -19,7 +19,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.AssassinsMurder
         public void TypeCheck()
         {
             IEvent testEvent = new Core.Events.Implementations.AssassinsMurder.AssassinsMurder(null);
-            Assert.AreEqual(EventType.Horribly_Murdered, testEvent.Type);
+            Assert.AreEqual(EventType.AssassinsMurder, testEvent.Type);
         }
 
         [TestCase(1)]
@@ -36,7 +36,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.AssassinsMurder
 
             Assert.IsTrue(deltaSwordsmenQuantity == -1 * swordsmenCount);
             Assert.AreEqual(0, newSwordsmenCurrentQuantity);
-            Assert.AreEqual(Perception.Negative_Positive, testOutcome.Perception);
+            Assert.AreEqual(Perception.Adverse, testOutcome.Perception);
         }
 
         [TestCase(4)]
@@ -67,7 +67,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.AssassinsMurder
                 double percentageKilled = (double)(newSwordsmenCurrentQuantity) / (double)(swordsmenCount);
                 //But not too many...
                 Assert.GreaterOrEqual(percentageKilled, 0.25);
-                Assert.AreEqual(Perception.Negative_Positive, testOutcome.Perception);
+                Assert.AreEqual(Perception.Adverse, testOutcome.Perception);
             }
         }
 

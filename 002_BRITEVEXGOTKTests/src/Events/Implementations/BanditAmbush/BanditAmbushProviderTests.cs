@@ -74,16 +74,16 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.BanditAmbush {
             int providedBefore = 0;
             for (int i = 0; i < attempts; i++) {
                 IEvent outEvent = null;
-                if (providerBeforeSwordsmen.TryProvide(ref outEvent)) {
+                if (providerBeforeSwordsmen.TryProvide(out outEvent)) {
                     providedBefore++;
                 }
             }
 
             // 20 swordsmen at full quantity are expected to lower the ambush rate.
             IUpgrade swordsmen = new Upgrade(
-                goldPrice: 1,
+                id: 1,
                 type: UpgradeType.Swordsmen,
-                cost: 10,
+                pricePer: 10,
                 quantity: new LimitedQuantity(20, 20),
                 name: string.Empty,
                 description: string.Empty);
@@ -93,7 +93,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.BanditAmbush {
             int providedAfter = 0;
             for (int i = 0; i < attempts; i++) {
                 IEvent outEvent = null;
-                if (providerAfterSwordsmen.TryProvide(ref outEvent)) {
+                if (providerAfterSwordsmen.TryProvide(out outEvent)) {
                     providedAfter++;
                 }
             }
@@ -111,8 +111,8 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.BanditAmbush {
         /// </summary>
         private IEventProvider Helper_MakeProvider(IEnumerable<IUpgrade> upgrades, IEnumerable<IInventoryItem> inventoryItems) {
             IEconomy economy = new Economy(inventoryItems.Select(x => x.Good), commodityFactory: null);
-            ITradingCaravan tradingCaravan = new TradingCaravan(foodGoldStore: null, startingInventoryItems: inventoryItems);
-            IUpgradingCaravan upgradingCaravan = new UpgradingCaravan(foodGoldStore: null, startingUpgrades: upgrades);
+            ITradingCaravan tradingCaravan = new TradingCaravan(foodGoldStore: null, inventory: inventoryItems);
+            IUpgradingCaravan upgradingCaravan = new UpgradingCaravan(foodGoldStore: null, upgrades: upgrades);
             ICaravan caravan = new Caravan(foodGoldStore: null, travellingCaravan: null, tradingCaravan: tradingCaravan, upgradingCaravan: upgradingCaravan);
             IEventProvider provider = new BanditAmbushProvider(caravan);
             return provider;

@@ -24,7 +24,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.BanditAmbush
         [Test]
         public void TypeCheck()
         {
-            var actual = new Core.Events.Implementations.BanditAmbush.BanditAmbush(null);
+            IEvent actual = new Core.Events.Implementations.BanditAmbush.BanditAmbush(null);
 
             Assert.AreEqual(EventType.BanditAmbush, actual.Type);
         }
@@ -35,10 +35,10 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.BanditAmbush
             // The two price ranges differ by orders of magnitude, so the opium stack is worth more
             // even though it holds fewer units.
             var inventoryItem1Good = new Good(MaterialsPresets.GEMSTONES, new ModifiablePriceBoundariesMock(100, 10000));
-            var inventoryItem1 = new InventoryItem(inventoryItem1Good, new Quantity(1000), 1);
+            IInventoryItem inventoryItem1 = new InventoryItem(inventoryItem1Good, new Quantity(1000), 1);
             var inventoryItem2Good = new Good(MaterialsPresets.OPIUM, new ModifiablePriceBoundariesMock(100000, 10000000));
             const int inventoryItem2Quantity = 100;
-            var inventoryItem2 = new InventoryItem(inventoryItem2Good, new Quantity(inventoryItem2Quantity), 2);
+            IInventoryItem inventoryItem2 = new InventoryItem(inventoryItem2Good, new Quantity(inventoryItem2Quantity), 2);
             // This precondition guards the test's premise: if the presets' values changed, the
             // assertion below would no longer prove that the most valuable item was chosen.
             Assert.Greater(inventoryItem2.GetMinimumTotalValue(), inventoryItem1.GetMinimumTotalValue());
@@ -63,7 +63,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.BanditAmbush
             // The loss must already be applied: 100 units plus a negative difference leaves the
             // reported remainder.
             Assert.AreEqual(inventoryItem2Quantity + actualQuantityDifference, expectedInventoryItem.Quantity.CurrentValue);
-            Assert.AreEqual(Perception.Bad, actual.Perception);
+            Assert.AreEqual(Perception.Adverse, actual.Perception);
         }
 
 
@@ -97,7 +97,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.BanditAmbush
             // the test treats as steel locks.
             var steelLocks = new Upgrade(
                 1,
-                UpgradeType.InformationAboutBanditAmbush,
+                UpgradeType.SteelLocks,
                 1,
                 new LimitedQuantity(1, 20),
                 string.Empty,
@@ -121,14 +121,14 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.BanditAmbush
             // Only the first item's quantity varies between callers; its good and price range stay
             // fixed so the runs can be compared.
             var inventoryItem1Good = new Good(MaterialsPresets.GEMSTONES, new ModifiablePriceBoundariesMock(100, 10000));
-            var inventoryItem1 = new InventoryItem(inventoryItem1Good, new Quantity(quantityOfFirstInventoryItem), 1);
+            IInventoryItem inventoryItem1 = new InventoryItem(inventoryItem1Good, new Quantity(quantityOfFirstInventoryItem), 1);
             var initialInventory = new[] { inventoryItem1 };
             var economy = new Economy(initialInventory.Select(x => x.Good), null);
             var trading = new TradingCaravan(null, initialInventory);
             var upgradingCaravan = new UpgradingCaravan(null, upgrades);
             caravan = new Caravan(null, null, trading, upgradingCaravan);
 
-            var sut = new Core.Events.Implementations.BanditAmbush.BanditAmbush(caravan);
+            IEvent sut = new Core.Events.Implementations.BanditAmbush.BanditAmbush(caravan);
             return sut;
         }
     }

@@ -18,7 +18,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.KingdomIsDisabled
         [Test]
         public void TypeCheck()
         {
-            var actual = new Core.Events.Implementations.KingdomIsDisabled.KingdomIsDisabled(null, new IKingdom[0]);
+            IEvent actual = new Core.Events.Implementations.KingdomIsDisabled.KingdomIsDisabled(null, new IKingdom[0]);
 
             Assert.AreEqual(EventType.KingdomIsDisabled, actual.Type);
         }
@@ -82,7 +82,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.KingdomIsDisabled
             // kingdom is one of those given to the event.
             FullStackCreator.CreateStack(kingdomQuantity, out m_economy, out m_caravan, out m_kingdoms);
 
-            var sut = new Core.Events.Implementations.KingdomIsDisabled.KingdomIsDisabled(m_caravan, m_kingdoms);
+            IEvent sut = new Core.Events.Implementations.KingdomIsDisabled.KingdomIsDisabled(m_caravan, m_kingdoms);
             return sut;
         }
     }

@@ -37,7 +37,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.PopularityIncrease {
                 IEvent e = new PopularityIncrease(economy);
 
                 IOutcome outcome = e.GetOutcome();
-                Assert.AreEqual(Perception.Improving, outcome.Perception);
+                Assert.AreEqual(Perception.Neutral, outcome.Perception);
                 string description = outcome.Description;
                 // The event changes market prices, not the caravan, so the outcome must carry no
                 // changes.

@@ -36,8 +36,8 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.SoundrelsSteal {
         public void TryProvide_NoScoundrels_False() {
             var inventoryItem = new InventoryItem(
                 good: GoodsPresets.GEMSTONES,
-                storeToItemConverter: new Quantity(),
-                goldPrice: 1);
+                quantity: new Quantity(),
+                id: 1);
             var inventoryItems = new[] { inventoryItem };
             // With hasScoundrels false the upgrade list stays empty, so the quantity argument has
             // no effect.
@@ -50,8 +50,8 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.SoundrelsSteal {
         public void TryProvide_ZeroQuantityScoundrels_False() {
             var inventoryItem = new InventoryItem(
                 good: GoodsPresets.GEMSTONES,
-                storeToItemConverter: new Quantity(),
-                goldPrice: 1);
+                quantity: new Quantity(),
+                id: 1);
             var inventoryItems = new[] { inventoryItem };
             // The Scoundrels upgrade exists but its quantity is 0, which must count the same as
             // having none.
@@ -64,12 +64,12 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.SoundrelsSteal {
         public void TryProvide_SometimesProvides_True() {
             var inventoryItem1 = new InventoryItem(
                 good: GoodsPresets.GEMSTONES,
-                storeToItemConverter: new Quantity(),
-                goldPrice: 1);
+                quantity: new Quantity(),
+                id: 1);
             var inventoryItem2 = new InventoryItem(
                 good: GoodsPresets.OPIUM,
-                storeToItemConverter: new Quantity(),
-                goldPrice: 2);
+                quantity: new Quantity(),
+                id: 2);
             var inventoryItems = new[] { inventoryItem1, inventoryItem2 };
             // One scoundrel is enough to pass, as long as some attempts provide an event.
             var provider = this.Helper_MakeProvider(true, 1, inventoryItems);
@@ -81,12 +81,12 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.SoundrelsSteal {
         public void TryProvide_DoesntAlwaysProvide_False() {
             var inventoryItem1 = new InventoryItem(
                 good: GoodsPresets.GEMSTONES,
-                storeToItemConverter: new Quantity(),
-                goldPrice: 1);
+                quantity: new Quantity(),
+                id: 1);
             var inventoryItem2 = new InventoryItem(
                 good: GoodsPresets.OPIUM,
-                storeToItemConverter: new Quantity(),
-                goldPrice: 2);
+                quantity: new Quantity(),
+                id: 2);
             var inventoryItems = new[] { inventoryItem1, inventoryItem2 };
             // Even with 100 scoundrels some attempts must still fail, so the event stays random.
             var provider = this.Helper_MakeProvider(true, 100, inventoryItems);
@@ -101,23 +101,23 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.SoundrelsSteal {
         private IEventProvider Helper_MakeProvider(bool hasScoundrels, int scoundrelQuantity, IEnumerable<IInventoryItem> inventoryItems) {
             // The economy lists exactly the goods in the inventory.
             IEconomy economy = new Economy(inventoryItems.Select(x => x.Good), commodityFactory: null);
-            ITradingCaravan tradingCaravan = new TradingCaravan(foodGoldStore: null, startingInventoryItems: inventoryItems);
+            ITradingCaravan tradingCaravan = new TradingCaravan(foodGoldStore: null, inventory: inventoryItems);
 
             var upgrades = new IUpgrade[0];
             if (hasScoundrels) {
                 // The quantity is a LimitedQuantity whose current value and limit both equal
                 // scoundrelQuantity, so the upgrade is full at that count.
                 var scoundrels = new Upgrade(
-                    goldPrice: 1,
+                    id: 1,
                     type: UpgradeType.Scoundrels,
-                    cost: 1,
+                    pricePer: 1,
                     quantity: new LimitedQuantity(scoundrelQuantity, scoundrelQuantity),
                     name: string.Empty,
                     description: string.Empty);
                 upgrades = new[] { scoundrels };
             }
 
-            IUpgradingCaravan upgradingCaravan = new UpgradingCaravan(foodGoldStore: null, startingUpgrades: upgrades);
+            IUpgradingCaravan upgradingCaravan = new UpgradingCaravan(foodGoldStore: null, upgrades: upgrades);
             ICaravan caravan = new Caravan(foodGoldStore: null, travellingCaravan: null, tradingCaravan: tradingCaravan, upgradingCaravan: upgradingCaravan);
             IEventProvider provider = new ScoundrelsStealProvider(caravan);
 

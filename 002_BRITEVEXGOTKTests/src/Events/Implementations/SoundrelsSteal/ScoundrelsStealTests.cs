@@ -16,7 +16,6 @@ using BRITEVEX.GOTK.Core.Economies.Goods;
 using BRITEVEX.GOTK.Core.Economies.Goods.Presets;
 using BRITEVEX.GOTK.Core.Economies.Prices;
 using BRITEVEX.GOTK.Core.Events;
-using BRITEVEX.GOTK.Core.Events.Campaigns;
 using BRITEVEX.GOTK.Core.Events.Implementations.ScoundrelsSteal;
 using BRITEVEX.GOTK.Core.Events.Outcomes;
 using BRITEVEX.GOTK.Core.Utilities.DataStructures;
@@ -46,8 +45,8 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.SoundrelsSteal
 		{
 			IEvent sut = Helper_MakeEvent(10, out ICaravan caravan);
 			IOutcome outcome = sut.GetOutcome();
-			// A theft is reported as a failed perception.
-			Assert.AreEqual(Perception.Fail, outcome.Perception);
+			// Scoundrels steal for the caravan, so the outcome is favourable.
+			Assert.AreEqual(Perception.Favourable, outcome.Perception);
 			Assert.AreEqual(1, outcome.InventoryOutcomes.Count());
 			// Theft is reported as a positive difference; the next lines expect exactly one item
 			// and no other outcome.
@@ -113,7 +112,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.SoundrelsSteal
 		{
 			IEvent sut = Helper_MakeEvent(quantityOfScoundrels, out _);
 			IOutcome outcome = sut.GetOutcome();
-			Assert.AreEqual(Perception.Fail, outcome.Perception);
+			Assert.AreEqual(Perception.Favourable, outcome.Perception);
 			// Takes the first outcome only; each event is expected to give exactly one.
 			IInventoryOutcome stolenItem = outcome.InventoryOutcomes.First();
 			return stolenItem;
@@ -132,12 +131,12 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.SoundrelsSteal
 			// Null factory: the test never creates commodities.
 			IEconomy economy = new Economy(inventory.Select(x => x.Good), commodityFactory: null);
 
-			ITradingCaravan tradingCaravan = new TradingCaravan(foodGoldStore: null, inventoryItems: inventory);
+			ITradingCaravan tradingCaravan = new TradingCaravan(foodGoldStore: null, inventory: inventory);
 			// Limit equals initial value so the scoundrel count is fixed at the value asked for.
 			IUpgrade upgrade1 = new Upgrade(
 				id: 1,
 				type: UpgradeType.Scoundrels,
-				cost: 1,
+				pricePer: 1,
 				quantity: new LimitedQuantity(quantityOfScoundrels, quantityOfScoundrels),
 				name: string.Empty,
 				description: string.Empty);

@@ -24,7 +24,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.Unicorn
         [Test]
         public void TypeCheck()
         {
-            var actual = new Core.Events.Implementations.Unicorn.Unicorn(null);
+            IEvent actual = new Core.Events.Implementations.Unicorn.Unicorn(null);
 
             Assert.AreEqual(EventType.Unicorn, actual.Type);
         }
@@ -39,7 +39,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.Unicorn
 
             var actual = sut.GetOutcome();
 
-            Assert.AreEqual(Perception.Good, actual.Perception);
+            Assert.AreEqual(Perception.Favourable, actual.Perception);
 
             // Only the single gemstone item exists, so the gift touches exactly one inventory
             // entry.
@@ -63,14 +63,14 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.Unicorn
             // show up through caravan.FoodGoldStore.
             var foodGoldStore = new FoodGoldStore(0, INITIAL_GOLD, 0d);
 
-            var initialInventoryItem = new InventoryItem(GoodsPresets.GEMSTONES, new Quantity(INITIAL_GEMSTONES_INVENTORY_QUANTITY), 1);
+            IInventoryItem initialInventoryItem = new InventoryItem(GoodsPresets.GEMSTONES, new Quantity(INITIAL_GEMSTONES_INVENTORY_QUANTITY), 1);
             var initialInventory = new[] { initialInventoryItem };
             var economy = new Economy(initialInventory.Select(x => x.Good), null);
 
             var trading = new TradingCaravan(foodGoldStore, initialInventory);
             caravan = new Caravan(foodGoldStore, null, trading, null);
 
-            var sut = new Core.Events.Implementations.Unicorn.Unicorn(caravan);
+            IEvent sut = new Core.Events.Implementations.Unicorn.Unicorn(caravan);
             return sut;
         }
     }

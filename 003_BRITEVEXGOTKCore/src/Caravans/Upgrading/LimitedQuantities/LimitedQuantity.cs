@@ -1,5 +1,4 @@
 using BRITEVEX.GOTK.Core.Caravans.Trading.Inventory;
-using BRITEVEX.GOTK.Core.Exceptions;
 using BRITEVEX.GOTK.Core.Utilities.Miscellaneous;
 
 namespace BRITEVEX.GOTK.Core.Caravans.Upgrading.LimitedQuantities

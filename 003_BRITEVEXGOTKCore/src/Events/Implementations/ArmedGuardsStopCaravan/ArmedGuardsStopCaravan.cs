@@ -2,7 +2,6 @@ using BRITEVEX.GOTK.Core.Caravans;
 using BRITEVEX.GOTK.Core.Caravans.Trading;
 using BRITEVEX.GOTK.Core.Caravans.Trading.Inventory;
 using BRITEVEX.GOTK.Core.Caravans.Upgrading;
-using BRITEVEX.GOTK.Core.Economies.Goods.Materials;
 using BRITEVEX.GOTK.Core.Events.Outcomes;
 using System;
 using System.Collections.Generic;
