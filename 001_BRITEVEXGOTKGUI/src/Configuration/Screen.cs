@@ -28,6 +28,12 @@ namespace BRITEVEX.GOTK.GUI.Configuration
         /// </summary>
         internal static readonly Rectangle Bounds = new Rectangle(0, 0, Screen.WINDOW_WIDTH, Screen.WINDOW_HEIGHT);
 
+        internal static readonly int Width = Bounds.Width;
+
+        internal static readonly int Right = Bounds.Right;
+
+        internal static readonly int Bottom = Bounds.Bottom;
+
         #endregion
     }
 }

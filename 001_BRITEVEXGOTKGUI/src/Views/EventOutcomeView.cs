@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using BRITEVEX.GOTK.Core.Caravans;
 using BRITEVEX.GOTK.Core.Events;
-using BRITEVEX.GOTK.Core.Goods;
 using BRITEVEX.GOTK.GUI.CoreExtensions.Caravans;
 using BRITEVEX.GOTK.GUI.FrameContexts;
 using BRITEVEX.GOTK.GUI.Input;

@@ -5,7 +5,6 @@ namespace BRITEVEX.GOTK.GUI.Views
     using CoreExtensions.Kingdoms;
     using GUI.UI.Rendering.Dialogs;
     using GUI.Textures;
-    using GUI.UI.Positioning;
     using Input;
     using Microsoft.Xna.Framework.Content;
     using FrameContexts;
@@ -22,21 +21,17 @@ namespace BRITEVEX.GOTK.GUI.Views
     using UI.Rendering.Kingdoms.BuyMax;
     using UI.Rendering.Kingdoms.BuySell;
     using UI.Rendering.Kingdoms.Commodities;
-    using UI.Rendering.Kingdoms.Commons;
     using UI.Rendering.Kingdoms.Detailed;
     using UI.Rendering.Kingdoms.Influence;
     using UI.Rendering.Kingdoms.Market;
     using UI.Rendering.Kingdoms.SellAll;
-    using UI.Rendering.Kingdoms.Wars;
     using UI.Rendering.PriceIntervals;
     using UI.Rendering.Prices;
-    using UI.Rendering.Caravans.Commons;
     using UI.Rendering.Caravans.FoodGold;
     using UI.Rendering.Caravans.FoodPurchasing;
     using System;
     using System.Collections.Generic;
     using UI.Rendering.Outcomes;
-    using Outcomes.Choices;
     using Utilities;
     using UI.SpriteBatches;
 

@@ -6,8 +6,6 @@ using BRITEVEX.GOTK.Core.Utilities.GOTKRandom;
 using BRITEVEX.GOTK.GUI.Configuration;
 using BRITEVEX.GOTK.GUI.FrameContexts;
 using BRITEVEX.GOTK.GUI.Input;
-using BRITEVEX.GOTK.GUI.MapRepresentation.Nodes;
-using BRITEVEX.GOTK.GUI.MapRepresentation.Sections;
 using BRITEVEX.GOTK.GUI.SoundEffectsPlayback;
 using BRITEVEX.GOTK.GUI.Textures;
 using BRITEVEX.GOTK.GUI.UI.Orientations;
@@ -44,7 +42,7 @@ namespace BRITEVEX.GOTK.GUI.Views
             m_frameContextFactory = frameContextFactory;
 
             var textRenderer = new TextRectangleRenderer(spriteBatch, textures);
-            var menuItemFactory = new MenuItemFactory(mouseStateProvider, textRenderer, soundPlayer);
+            IMenuItemFactory menuItemFactory = new MenuItemFactory(mouseStateProvider, textRenderer, soundPlayer);
             int menuItemWidth = 400;
             // Centres each 400-wide item on the 1000-wide layout, giving left = 300. Items are 50
             // high, and their tops at 270, 370 and 470 leave 50-pixel gaps.

@@ -38,7 +38,7 @@ namespace BRITEVEX.GOTK.GUI.Views
             // and the argument gives its y.
             Func<int, Rectangle> getMenuButtonPosition = x => new Rectangle((1000 - MENU_ITEM_WIDTH) / 2, x, MENU_ITEM_WIDTH, 50);
             var buttonFactory = new ButtonFactory(spriteBatch, textures, mouseStateProvider, soundPlayer);
-            var dialogFactory = new DialogFactory(mouseStateProvider, buttonFactory, dialogRenderer);
+            IDialogFactory dialogFactory = new DialogFactory(mouseStateProvider, buttonFactory, dialogRenderer);
             // exitAction is handed to the dialog, which decides when to call it.
             var dialog = dialogFactory.Create(DialogStyle.Standard, Screen.Bounds, exitAction);
 

@@ -9,7 +9,6 @@ using BRITEVEX.GOTK.Core.Economies;
 using BRITEVEX.GOTK.Core.Events;
 using BRITEVEX.GOTK.Core.Kingdoms;
 using BRITEVEX.GOTK.Core.Kingdoms.Locations;
-using BRITEVEX.GOTK.GUI.CoreExtensions.KingdomOfferings.Factories;
 using BRITEVEX.GOTK.GUI.UI.SpriteBatches;
 using BRITEVEX.GOTK.GUI.UI.Transformation;
 using BRITEVEX.GOTK.GUI.Configuration;

@@ -1,5 +1,3 @@
-using BRITEVEX.GOTK.Core.Commodities.Production;
-using BRITEVEX.GOTK.Core.Commodities.Production.Demesnes;
 using BRITEVEX.GOTK.Core.Kingdoms;
 
 namespace BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms

@@ -10,7 +10,6 @@ namespace BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms
     using BRITEVEX.GOTK.Core.Kingdoms.Names;
     using BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms.Crests;
     using BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms.Layouts;
-    using BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms.Population;
 
     /// <summary>
     /// Builds the visible kingdom factory, creating the location, name and description generators
@@ -40,7 +39,6 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms
     using System.Linq;
     using BRITEVEX.GOTK.GUI.UI.SpriteBatches;
     using BRITEVEX.GOTK.GUI.Textures;
-    using BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms.Flags;
     using Microsoft.Xna.Framework;
     using BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms;
 

@@ -14,7 +14,7 @@ namespace BRITEVEX.GOTK.GUI.CoreExtensions.Utilities
         /// Returns the kingdom's commodities reordered to match the caravan inventory, one slot per
         /// inventory item.
         /// </summary>
-        internal static IEnumerable<ICommodity> RearrangeKingdomCommoditiesToMatchCaravan(ICaravan caravan, IKingdom kingdom)
+        internal static IEnumerable<ICommodity> RearrangeKingdomCommoditiesToMatchCaravan(this ICaravan caravan, IKingdom kingdom)
         {
             var inventory = caravan.Trading.Inventory.Select(x => x.Good).ToArray();
             var indices = new Dictionary<IGood, int>();
@@ -38,7 +38,7 @@ namespace BRITEVEX.GOTK.GUI.CoreExtensions.Utilities
             return arranged;
         }
 
-        internal static IEnumerable<ICommodity> RearrangeCurrentKingdomCommoditiesToMatchCaravan(ICaravan caravan)
+        internal static IEnumerable<ICommodity> RearrangeCurrentKingdomCommoditiesToMatchCaravan(this ICaravan caravan)
         {
             return RearrangeKingdomCommoditiesToMatchCaravan(caravan, caravan.Travelling.CurrentKingdom);
         }

@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using BRITEVEX.GOTK.Core.Utilities.Extensions;
 using BRITEVEX.GOTK.GUI.UI.Transformation;
 using BRITEVEX.GOTK.GUI.Utilities;
 

@@ -42,7 +42,7 @@ namespace BRITEVEX.GOTK.GUI.CoreExtensions.Caravans.Initialization
             // Integer division: odd world sizes round the centre down, so a width of 1001 gives a
             // centre x of 500.
             var centre = new Vector2(m_worldWidth / 2, m_worldHeight / 2);
-            var kingdomPoint = new Vector2(kingdom.Location.X, kingdom.Location.Y);
+            var kingdomPoint = new Vector2((float)kingdom.Location.X, (float)kingdom.Location.Y);
             return (centre - kingdomPoint).Length();
         }
     }

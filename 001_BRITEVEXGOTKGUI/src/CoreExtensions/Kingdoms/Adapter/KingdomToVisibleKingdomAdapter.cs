@@ -17,7 +17,7 @@ namespace BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms.Adapter
 			m_kingdoms = kingdoms.ToDictionary(x => x.Id);
 		}
 
-		IVisibleKingdom IKingdomToVisibleKingdomAdapter.Adapt(Core.IKingdom kingdom)
+		IVisibleKingdom IKingdomToVisibleKingdomAdapter.Adapt(Core.Kingdoms.IKingdom kingdom)
 		{
 			// The indexer throws KeyNotFoundException for a kingdom that was not supplied at
 			// construction.

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 
-using BRITEVEX.GOTK.GUI.RNG;
 
 namespace BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms.Crests
 {

@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using BRITEVEX.GOTK.GUI.Extensions.Textures;
 using BRITEVEX.GOTK.GUI.Textures;
 using BRITEVEX.GOTK.GUI.UI.SpriteBatches;
 

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms.Crests;
 using BRITEVEX.GOTK.GUI.FrameContexts;
-using BRITEVEX.GOTK.GUI.RNG;
 using BRITEVEX.GOTK.GUI.Textures;
 using BRITEVEX.GOTK.GUI.UI.SpriteBatches;
 using System;

@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using BRITEVEX.GOTK.GUI.Extensions.Textures;
 using BRITEVEX.GOTK.GUI.Textures;
 using BRITEVEX.GOTK.GUI.UI.Rendering.Text;
 using BRITEVEX.GOTK.GUI.UI.SpriteBatches;

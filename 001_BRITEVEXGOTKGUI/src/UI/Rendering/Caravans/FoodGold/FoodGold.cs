@@ -92,12 +92,12 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Caravans.FoodGold
                 // The tooltip is deferred to the post-render pass so it draws over everything
                 // rendered later in the frame. keepAlive is false, so it is queued again each
                 // frame the mouse stays over the icon.
-                frameContext.AddPostRenderAction(renderAction, keepAlive: false);
+                frameContext.AddPostRenderAction(renderAction, isPriority: false);
             }
             if (goldIconPosition.HasValue && mouseState.IsInside(goldIconPosition.Value, transformation))
             {
                 Action renderAction = () => MakePopoutAndRender(transformation, suppressInput, frameContext, goldIconPosition.Value, "Gold is the currency of the realm, and it is used to purchase goods and food");
-                frameContext.AddPostRenderAction(renderAction, keepAlive: false);
+                frameContext.AddPostRenderAction(renderAction, isPriority: false);
             }
         }
     }

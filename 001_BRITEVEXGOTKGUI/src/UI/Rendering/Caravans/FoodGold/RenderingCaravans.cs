@@ -3,7 +3,6 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Caravans.FoodGold
 {
     using System;
     using System.Linq;
-    using BRITEVEX.GOTK.Core.Caravans.Trading.Purchases.FoodBuying;
     using BRITEVEX.GOTK.GUI.UI.SpriteBatches;
     using BRITEVEX.GOTK.GUI.Textures;
     using BRITEVEX.GOTK.GUI.UI.Rendering.Text;
@@ -245,7 +244,7 @@ namespace BRITEVEX.GOTK.GUI.Views
             var foodGold = new FoodGoldRenderer(this.m_spriteBatch, textures);
             var travelling = new TravellingCaravanRenderer(this.m_spriteBatch, textures);
             var buttonFactory = new ButtonFactory(this.m_spriteBatch, textures, mouseStateProvider, soundPlayer);
-            var dialogFactory = new DialogFactory(mouseStateProvider, buttonFactory, dialogRenderer);
+            IDialogFactory dialogFactory = new DialogFactory(mouseStateProvider, buttonFactory, dialogRenderer);
             var priceRenderer = new PriceRenderer(this.m_spriteBatch, textures);
             var upgradeFactory = new UpgradeRenderer(spriteBatch, textures);
             var upgradeRenderFactory = new UpgradeFactory(textRendering, upgradeFactory, mouseStateProvider, dialogFactory);

@@ -29,7 +29,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.Commodities
 			Rectangle labelPosition = new Rectangle(where.Left, where.Top - 50, 375, 50);
 			IRenderable tcl = new TradedCommoditiesLabel(m_labelRenderer, m_crestRenderer, labelPosition, kingdomAdapter.Adapt(caravan.Travelling.CurrentKingdom));
 
-			var commodities = Utilities.RearrangeCurrentKingdomCommoditiesToMatchCaravan(caravan);
+			var commodities = CoreExtensions.Utilities.Utilities.RearrangeCurrentKingdomCommoditiesToMatchCaravan(caravan);
 			// Quantities here are the goods' current values, unlike the world hover, which shows
 			// 0.
 			IRenderable gs = GoodsSetFactory.Create(m_goodFactory, where, commodities, x => x.Good, x => x.Quantity.CurrentValue);

@@ -95,7 +95,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.Influence
 
                 // Deferred so the tooltip draws over later items. It is queued afresh each frame
                 // while hovered.
-                frameContext.AddPostRenderAction(renderAction, keepAlive: false);
+                frameContext.AddPostRenderAction(renderAction, isPriority: false);
             }
         }
 

@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using BRITEVEX.GOTK.GUI.UI.Rendering.Quantities;
 using BRITEVEX.GOTK.GUI.UI.SpriteBatches;
 using BRITEVEX.GOTK.GUI.Textures;
-using BRITEVEX.GOTK.GUI.Extensions.Textures;
 
 namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.World
 {

@@ -69,7 +69,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.World
 			// The path runs from the caravan's travelling location, offset by 93,27, to the
 			// kingdom's location. It is drawn after the main render so it sits on top. FrameCount
 			// is read when the action runs, not when it is queued.
-			frameContext.AddPostRenderAction(() => m_pathRenderer.Render(new Vector2(m_caravan.TravellingLocation.X + 93, m_caravan.TravellingLocation.Y + 27), new Vector2(m_kingdom.Location.X, m_kingdom.Location.Y), frameContext.FrameCount), true);
+			frameContext.AddPostRenderAction(() => m_pathRenderer.Render(new Vector2(m_caravan.TravellingLocation.X + 93, m_caravan.TravellingLocation.Y + 27), new Vector2((float)m_kingdom.Location.X, (float)m_kingdom.Location.Y), frameContext.FrameCount), true);
 		}
 
 		/// <summary>
@@ -98,7 +98,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.World
 					// The goods area is inset 3 px on every side, so 88 by 30 becomes 82 by 24.
 					Rectangle goodsPosition = new Rectangle(tradedDialogPosition.Left + border,tradedDialogPosition.Top + border, tradedDialogPosition.Width - 2 * border, tradedDialogPosition.Height - 2 * border);
 					// Null entries are dropped, and every good is shown with quantity 0.
-					IRenderable tradedCommodities = GoodsSetFactory.Create(m_goodFactory, goodsPosition, Utilities.RearrangeKingdomCommoditiesToMatchCaravan(m_caravan, m_kingdom).Where(x => x != null), x => x.Good, x => 0);
+					IRenderable tradedCommodities = GoodsSetFactory.Create(m_goodFactory, goodsPosition, CoreExtensions.Utilities.Utilities.RearrangeKingdomCommoditiesToMatchCaravan(m_caravan, m_kingdom).Where(x => x != null), x => x.Good, x => 0);
 
 					// The dialog renders before the goods so the goods paint over it.
 					frameContext.AddPostRenderAction(() =>

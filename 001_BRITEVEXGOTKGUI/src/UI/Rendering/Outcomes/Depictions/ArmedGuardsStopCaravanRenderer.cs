@@ -21,7 +21,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Outcomes.Depictions
 
         bool IDepictionRenderer.CanRender(IEvent theEvent)
         {
-            return theEvent.Type == EventType.CaravanAttacked;
+            return theEvent.Type == EventType.ArmedGuardsStopCaravan;
         }
 
         void IDepictionRenderer.Render(Rectangle where, IEvent theEvent)

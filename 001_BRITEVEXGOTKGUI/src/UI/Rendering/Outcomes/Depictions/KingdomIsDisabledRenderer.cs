@@ -23,7 +23,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Outcomes.Depictions
         {
             // Only this event type is accepted; any other event is left to the other depiction
             // renderers.
-            return theEvent.Type == EventType.KingdomDestroyedDialog;
+            return theEvent.Type == EventType.KingdomIsDisabled;
         }
 
         /// <summary>

@@ -1,8 +1,6 @@
 using System;
 using Microsoft.Xna.Framework;
 using BRITEVEX.GOTK.Core.Events;
-using BRITEVEX.GOTK.GUI.Extensions.Colors;
-using BRITEVEX.GOTK.GUI.Extensions.Textures;
 using BRITEVEX.GOTK.GUI.Textures;
 using BRITEVEX.GOTK.GUI.UI.SpriteBatches;
 
@@ -25,7 +23,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Outcomes.Depictions
 		/// </summary>
 		bool IDepictionRenderer.CanRender(IEvent theEvent)
 		{
-			return theEvent.Type == EventType.Popularity;
+			return theEvent.Type == EventType.PopularityDecrease;
 		}
 		
 		void IDepictionRenderer.Render(Rectangle where, IEvent theEvent)

@@ -1,7 +1,6 @@
 namespace BRITEVEX.GOTK.GUI.UI.Rendering.Outcomes.Depictions
 {
     using Core.Events;
-    using Xna;
     using Microsoft.Xna.Framework.Graphics;
     using UI.SpriteBatches;
     using Microsoft.Xna.Framework;

@@ -2,7 +2,6 @@ using BRITEVEX.GOTK.Core.Caravans;
 using BRITEVEX.GOTK.Core.Caravans.Trading.Inventory;
 using BRITEVEX.GOTK.Core.Economies.Commodities;
 using BRITEVEX.GOTK.GUI.CoreExtensions.Utilities;
-using BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.BuyMax.SellAll;
 using BRITEVEX.GOTK.GUI.UI.Rendering.Sets;
 using System;
 using System.Collections.Generic;
