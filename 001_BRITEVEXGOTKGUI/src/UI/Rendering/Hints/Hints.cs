@@ -69,7 +69,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Hints
                 "Travelling eats food; the longer the road, the more food. Gold buys goods, food, upgrades and influence.");
             Add(0, 3, 34, r => goodFactory.Create(() => 5, commodity.Good, r),
                 "A good and how many of it you carry. Buy goods where they are cheap and sell them where they are dear.");
-            Add(1, 0, 98, r => detailedKingdomFactory.Create(sampleKingdom, new Rectangle(r.Left, r.Top + 20, 110, 82), false),
+            Add(1, 1, 98, r => detailedKingdomFactory.Create(sampleKingdom, new Rectangle(r.Left, r.Top + 20, 110, 82), false),
                 "A kingdom. Click the kingdom your caravan stands in to trade, buy food and buy influence.");
             Add(1, 2, 25, r => priceFactory.Create(() => commodity.Price.CurrentValue, r),
                 "The price of one unit of a good in this kingdom. Prices change while you travel.");
