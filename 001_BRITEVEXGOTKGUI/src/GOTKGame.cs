@@ -63,11 +63,15 @@ namespace BRITEVEX.GOTK.GUI
             base.Draw(gameTime);
         }
 
-        protected override void UnloadContent()
+        protected override void Dispose(bool disposing)
         {
             // The music worker loops until it is disposed; without this the process never ends.
-            m_musicPlayer?.Dispose();
-            m_spriteBatch?.Dispose();
+            if (disposing)
+            {
+                m_musicPlayer?.Dispose();
+            }
+
+            base.Dispose(disposing);
         }
     }
 }
