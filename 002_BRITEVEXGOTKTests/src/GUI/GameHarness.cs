@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.Reflection;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Input;
 using NUnit.Framework;
+using BRITEVEX.GOTK.Core.Utilities.GOTKRandom;
 using BRITEVEX.GOTK.GUI;
 using BRITEVEX.GOTK.GUI.AudioResources;
 using BRITEVEX.GOTK.GUI.Controllers;
@@ -22,12 +24,22 @@ namespace BRITEVEX.GOTK.Tests.GUI
 	{
 		private static GOTKGame s_game;
 
-		private readonly FrameContextFactory m_frames = new FrameContextFactory();
 		private readonly IControllerManager m_manager;
 		private readonly ISoundPlayer m_soundPlayer;
 		private MouseState m_mouse;
 
+		internal readonly FrameContextFactory FrameContexts = new FrameContextFactory();
+		internal readonly IMouseStateProvider Mouse;
+		internal readonly IGOTKSpriteBatch SpriteBatch;
+		internal readonly AllTextures Textures;
+
 		internal IController Current = NullController.Instance;
+
+		/// <summary>
+		/// What a frame runs: the controller manager, as in the game, unless a test draws a view
+		/// of its own.
+		/// </summary>
+		internal System.Action FrameAction;
 		internal bool HasExited;
 		internal readonly List<Sound> Sounds = new List<Sound>();
 
@@ -40,15 +52,21 @@ namespace BRITEVEX.GOTK.Tests.GUI
 			}
 
 			m_soundPlayer = new SoundPlayer(new Effects(s_game.Content));
-			var mouse = new MouseStateProvider(() => m_mouse, m_frames, () => true);
-			m_manager = new ControllerManager(m_frames, s_game.Content, GOTKSpriteBatchFactory.Create(s_game.GraphicsDevice),
-				new AllTextures(s_game.Content), mouse, () => HasExited = true, this);
+			Mouse = new MouseStateProvider(() => m_mouse, FrameContexts, () => true);
+			SpriteBatch = GOTKSpriteBatchFactory.Create(s_game.GraphicsDevice);
+			Textures = new AllTextures(s_game.Content);
+			m_manager = new ControllerManager(FrameContexts, s_game.Content, SpriteBatch, Textures, Mouse, () => HasExited = true, this);
 			Frames(2);
 		}
 
 		/// <summary>
 		/// Stops the music, whose worker thread would otherwise keep the test run alive.
 		/// </summary>
+		internal static ContentManager Content
+		{
+			get { return s_game.Content; }
+		}
+
 		internal static void StopMusic()
 		{
 			if (s_game != null)
@@ -67,8 +85,15 @@ namespace BRITEVEX.GOTK.Tests.GUI
 		{
 			for (int i = 0; i < count; i++)
 			{
-				m_frames.Advance();
-				Current = m_manager.ExecuteAndReturn(Current);
+				FrameContexts.Advance();
+				if (FrameAction != null)
+				{
+					FrameAction();
+				}
+				else
+				{
+					Current = m_manager.ExecuteAndReturn(Current);
+				}
 			}
 		}
 
@@ -105,6 +130,13 @@ namespace BRITEVEX.GOTK.Tests.GUI
 		public void TearDown()
 		{
 			GameHarness.StopMusic();
+
+			// Hovering a kingdom steps the shared random generator, which then draws up to 99
+			// extra numbers a call; stepping it round to zero keeps the other tests' speed.
+			while (GameHarness.Field<long>(GOTKRandom.Instance, "m_stepValue") != 0)
+			{
+				GOTKRandom.Instance.IncrementStepValue();
+			}
 		}
 	}
 }
