@@ -53,8 +53,8 @@ namespace BRITEVEX.GOTK.Tests.GUI
 
 			m_soundPlayer = new SoundPlayer(new Effects(s_game.Content));
 			Mouse = new MouseStateProvider(() => m_mouse, FrameContexts, () => true);
-			SpriteBatch = GOTKSpriteBatchFactory.Create(s_game.GraphicsDevice);
-			Textures = new AllTextures(s_game.Content);
+			SpriteBatch = Field<IGOTKSpriteBatch>(s_game, "m_spriteBatch");
+			Textures = Field<AllTextures>(s_game, "m_textures");
 			m_manager = new ControllerManager(FrameContexts, s_game.Content, SpriteBatch, Textures, Mouse, () => HasExited = true, this);
 			Frames(2);
 		}

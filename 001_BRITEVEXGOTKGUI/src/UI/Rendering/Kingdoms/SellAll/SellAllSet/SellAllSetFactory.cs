@@ -27,7 +27,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.SellAll.SellAllSet
             Func<Tuple<IInventoryItem, ICommodity>, Rectangle, IRenderable> createItem = (item, position) =>
                 sellAllFactory.Create(item.Item1, item.Item2, caravan, position);
 
-            return SetFactory.Create(where, group.ToList(), createItem);
+            return SetFactory.Create(where, group, createItem);
         }
     }
 }
