@@ -65,6 +65,9 @@ namespace BRITEVEX.GOTK.GUI.MusicPlayback
                 if (mediaPlayerState == MediaState.Stopped)
                 {
                     Thread.Sleep(500);
+                    // Once the player is disposing, no other song is loaded: the game is unloading its content.
+                    if (m_isDisposing)
+                        return;
                     songIndex++;
                     // After the last song the index goes back to 0, so the list repeats.
                     if (songIndex >= m_songs.Length)
