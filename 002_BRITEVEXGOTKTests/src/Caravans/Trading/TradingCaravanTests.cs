@@ -163,6 +163,22 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
         }
 
         [Test]
+        public void Sell_MoreThanHeld_Failure()
+        {
+            // Selling 3 of the 2 held must throw and leave both the goods and the gold as they were.
+            IFoodGoldStore foodGoldStore = new BRITEVEX.GOTK.Core.Caravans.FoodGoldStore.FoodGoldStore(0, 100, 2);
+
+            ITradingCaravan caravan = new TradingCaravan(
+                foodGoldStore, new[] { new InventoryItem(GoodsPresets.GEMSTONES, new Quantity(2), 0) });
+
+            Assert.Throws<ArgumentException>(() =>
+                caravan.Sell(m_commodityFactory.Create(GoodsPresets.GEMSTONES), 3));
+
+            Assert.AreEqual(2, caravan.Inventory.First().Quantity.CurrentValue);
+            Assert.AreEqual(100, foodGoldStore.Gold);
+        }
+
+        [Test]
         public void Sell_CommodityPriceIsNotPositive_Failure()
         {
             // Checked against gemstone inventory with plenty of stock and gold, so the zero price

@@ -113,12 +113,11 @@ namespace BRITEVEX.GOTK.Tests.Economies.Prices {
 
         [Test]
         public void Modify_Increase_LowRemainsLessThanHigh_Same_Zeroes() {
-            // Despite the name, this test applies Decrease, not Increase.
             IModifiablePriceBoundaries mpb = new ModifiablePriceBoundaries(lowBound: 0, highBound: 0);
             
-            // Basically decreasing should never make it so that the low bound is greater than the high bound
+            // Basically increasing should never make it so that the low bound is greater than the high bound
             for(int i = 0; i < 100000; i++) {
-                mpb.Modify(type: PriceBoundariesModificationTypes.Decrease);
+                mpb.Modify(type: PriceBoundariesModificationTypes.Increase);
                 Assert.IsTrue(mpb.LowBound <= mpb.HighBound);
             }
         }

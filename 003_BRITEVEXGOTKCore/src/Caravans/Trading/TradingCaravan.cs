@@ -51,7 +51,8 @@ namespace BRITEVEX.GOTK.Core.Caravans.Trading
         }
 
         /// <summary>
-        /// Selling pays first and then removes the goods; the commodity's stock is not increased.
+        /// Selling removes the goods first and then pays, so selling more than is held changes
+        /// nothing; the commodity's stock is not increased.
         /// </summary>
         void ITradingCaravan.Sell(ICommodity commodity, int amount)
         {
@@ -61,9 +62,9 @@ namespace BRITEVEX.GOTK.Core.Caravans.Trading
 
             var price = commodity.CalculatePriceForQuantity(amount);
 
-            m_foodGoldStore.Deposit(price);
-
             matchingInventoryItem.Quantity.Remove(amount);
+
+            m_foodGoldStore.Deposit(price);
         }
 
         /// <summary>

@@ -24,9 +24,9 @@ namespace BRITEVEX.GOTK.Core.Utilities.Intervals
 
         int IInterval.GetRandomWithin()
         {
-            // The upper limit is exclusive; min 2 and average 5 give Next(2, 8), that is 2 to 7,
-            // and min equal to average always returns min.
-            return GOTKRandom.GOTKRandom.Instance.Next(m_min, 2 * m_average - m_min);
+            // The upper limit is exclusive, hence the + 1; min 2 and average 5 give Next(2, 9), that
+            // is 2 to 8, and min equal to average always returns min.
+            return GOTKRandom.GOTKRandom.Instance.Next(m_min, 2 * m_average - m_min + 1);
         }
     }
 }
