@@ -17,10 +17,10 @@ namespace BRITEVEX.GOTK.GUI.Input
         {
             var transformedPosition = MatrixUtilities.Transform(position, transformation);
 
-            // Bounds are inclusive on both edges, so a point on Right or Bottom still counts as
-            // inside.
-            var horizontallyIn = state.X >= transformedPosition.Left && state.X <= transformedPosition.Right;
-            var verticallyIn = state.Y >= transformedPosition.Top && state.Y <= transformedPosition.Bottom;
+            // Right and Bottom are the first pixels past the rectangle, so a point on them is
+            // outside.
+            var horizontallyIn = state.X >= transformedPosition.Left && state.X < transformedPosition.Right;
+            var verticallyIn = state.Y >= transformedPosition.Top && state.Y < transformedPosition.Bottom;
 
             return horizontallyIn && verticallyIn;
         }
@@ -38,8 +38,8 @@ namespace BRITEVEX.GOTK.GUI.Input
             {
                 var transformedPosition = MatrixUtilities.Transform(position, transformation);
 
-                var horizontallyIn = (state.X >= transformedPosition.Left) && (state.X <= transformedPosition.Right);
-                var verticallyIn = (state.Y >= transformedPosition.Top) && (state.Y <= transformedPosition.Bottom);
+                var horizontallyIn = (state.X >= transformedPosition.Left) && (state.X < transformedPosition.Right);
+                var verticallyIn = (state.Y >= transformedPosition.Top) && (state.Y < transformedPosition.Bottom);
 
                 if (horizontallyIn && verticallyIn)
                 {

@@ -82,9 +82,7 @@ namespace BRITEVEX.GOTK.GUI.Views
             IFullFrameContext frameContext = m_frameContextFactory.Create();
 
             m_spriteBatch.Begin(transformation);
-            // Input is never suppressed here, whatever the caller passes, so the dialog always
-            // takes clicks.
-            m_rootContainer.Render(transformation, false, frameContext);
+            m_rootContainer.Render(transformation, suppressInput, frameContext);
             frameContext.PerformPostRenderActions();
             m_spriteBatch.End();
         }

@@ -168,7 +168,7 @@ namespace BRITEVEX.GOTK.GUI.Views
 
             this.m_spriteBatch.Begin(matrix);
 
-            this.m_rootContainer.Render(matrix, false, frameContext);
+            this.m_rootContainer.Render(matrix, suppressInput, frameContext);
 
             // Post-render actions run after the whole tree has drawn but before End, so anything
             // they draw still lands in this batch and sits on top of the market.

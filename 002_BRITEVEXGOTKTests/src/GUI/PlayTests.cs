@@ -22,6 +22,8 @@ using BRITEVEX.GOTK.GUI.CoreExtensions.Caravans;
 using BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms;
 using BRITEVEX.GOTK.GUI.CoreExtensions.Utilities;
 using BRITEVEX.GOTK.GUI.SoundEffectsPlayback;
+using BRITEVEX.GOTK.GUI.UI.Rendering;
+using BRITEVEX.GOTK.GUI.UI.Rendering.Outcomes.Depictions;
 using BRITEVEX.GOTK.GUI.UI.Orientations;
 using BRITEVEX.GOTK.GUI.UI.Transformation;
 using BRITEVEX.GOTK.GUI.Views;
@@ -112,6 +114,16 @@ namespace BRITEVEX.GOTK.Tests.GUI
 		}
 
 		[Test]
+		public void WorldMap_PartialScrollPastAnEdge_ShortensTheMoveAlongItsDirection()
+		{
+			Map.ScrollBy(-Map.Transformation.M41, -500 - Map.Transformation.M42);
+			Map.ScrollBy(300, -100, true);
+
+			Assert.That(Map.Transformation.M41, Is.InRange(170, 180));
+			Assert.Less(Map.Transformation.M42, -500);
+		}
+
+		[Test]
 		public void Travel_ToReachableKingdom_PaysFoodTurnsMovesAndArrives()
 		{
 			var route = m_caravan.Travelling.GetReachableRoutes().First();
@@ -182,6 +194,7 @@ namespace BRITEVEX.GOTK.Tests.GUI
 
 				m_harness.Frames(5);
 				var outcome = theEvent.GetOutcome();
+				Assert.AreNotSame(NullRenderable.Instance, DepictionFactory.Create(Rectangle.Empty, theEvent, m_harness.SpriteBatch, m_harness.Textures), theEvent.Type.ToString());
 				Assert.AreEqual(food + outcome.FoodGoldOutcome.FoodDifference, m_caravan.FoodGoldStore.Food, theEvent.Type.ToString());
 				Assert.AreEqual(gold + outcome.FoodGoldOutcome.GoldDifference, m_caravan.FoodGoldStore.Gold, theEvent.Type.ToString());
 				CollectionAssert.AreEqual(new[] { Sound.Event }, m_harness.Sounds);
@@ -288,6 +301,26 @@ namespace BRITEVEX.GOTK.Tests.GUI
 		}
 
 		[Test]
+		public void Dialogs_RenderedWithInputSuppressed_IgnoreClicks()
+		{
+			var closed = 0;
+			var dialogs = new Dictionary<IView, Point>
+			{
+				{ new InsideKingdomView(GameHarness.Content, m_harness.SpriteBatch, m_harness.Textures, m_harness.Mouse, () => closed++, m_caravan, m_kingdoms, m_harness.FrameContexts, m_harness), CLOSE_MARKET },
+				{ new CaravanUpgradesView(GameHarness.Content, m_harness.SpriteBatch, m_harness.Textures, m_harness.Mouse, () => closed++, m_caravan, m_harness.FrameContexts, m_harness), CLOSE_UPGRADES },
+				{ new EventOutcomeView(new WolfAttack(m_caravan), GameHarness.Content, m_harness.SpriteBatch, m_harness.Textures, m_harness.Mouse, () => closed++, m_caravan, m_harness.FrameContexts, m_harness), CLOSE_EVENT }
+			};
+
+			foreach (var dialog in dialogs)
+			{
+				m_harness.FrameAction = () => dialog.Key.Render(true, false);
+				m_harness.Click(dialog.Value);
+			}
+
+			Assert.AreEqual(0, closed);
+		}
+
+		[Test]
 		public void Victory_OnceEveryActiveKingdomIsInfluenced_ThenMenuAndANewGame()
 		{
 			m_kingdoms.First(x => !x.Equals(m_caravan.Travelling.CurrentKingdom)).Disable();
@@ -323,6 +356,15 @@ namespace BRITEVEX.GOTK.Tests.GUI
 			}
 
 			Assert.AreNotEqual(first, MediaPlayer.Queue.ActiveSong);
+
+			// Once the player is disposed, the music stays stopped.
+			GameHarness.StopMusic();
+			deadline = DateTime.Now.AddSeconds(2);
+			while (DateTime.Now < deadline)
+			{
+				Assert.AreEqual(MediaState.Stopped, MediaPlayer.State);
+				System.Threading.Thread.Sleep(50);
+			}
 		}
 	}
 }

@@ -56,12 +56,18 @@ namespace BRITEVEX.GOTK.GUI.UI.Transformation
                 }
 
                 var currentCoord = new Vector2(targetX, targetY);
-                // This steps back one unit at a time along the direction of the target offset, not
-                // along the delta, until the position is within limits.
-                var dirCoord = currentCoord;
+                // This steps back one unit at a time along the delta until the position is within
+                // limits; once it has stepped back past the current offset, the move is dropped.
+                var dirCoord = new Vector2(deltaX, deltaY);
+                var stepsLeft = (int)dirCoord.Length() + 1;
                 dirCoord.Normalize();
                 while (!CanScrollBy(deltaX, deltaY))
                 {
+                    if (stepsLeft-- == 0)
+                    {
+                        return;
+                    }
+
                     currentCoord -= dirCoord;
                     deltaX = currentCoord.X - currentX;
                     deltaY = currentCoord.Y - currentY;

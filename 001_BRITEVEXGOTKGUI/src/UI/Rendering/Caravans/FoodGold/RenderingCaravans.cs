@@ -272,8 +272,7 @@ namespace BRITEVEX.GOTK.GUI.Views
             var transformation = MatrixUtilities.ZeroTranslation;
             var frameContext = this.m_frameContextFactory.Create();
             this.m_spriteBatch.Begin(transformation);
-            // Input is always passed as not suppressed here, whatever the caller supplied.
-            this.m_rootContainer.Render(transformation, false, frameContext);
+            this.m_rootContainer.Render(transformation, suppressInput, frameContext);
             // Post-render actions run after all content has drawn but before the batch ends, so
             // anything they draw lands on top.
             frameContext.PerformPostRenderActions();

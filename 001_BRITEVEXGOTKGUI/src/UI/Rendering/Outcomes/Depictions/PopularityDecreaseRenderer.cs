@@ -18,8 +18,8 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Outcomes.Depictions
 		}
 
 		/// <summary>
-		/// Only popularity events are drawn here. Any other event type is left to other depiction
-		/// renderers.
+		/// Only popularity-decrease events are drawn here. Any other event type is left to other
+		/// depiction renderers.
 		/// </summary>
 		bool IDepictionRenderer.CanRender(IEvent theEvent)
 		{
