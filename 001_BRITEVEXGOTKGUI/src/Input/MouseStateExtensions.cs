@@ -36,12 +36,7 @@ namespace BRITEVEX.GOTK.GUI.Input
         {
             foreach (var position in positions)
             {
-                var transformedPosition = MatrixUtilities.Transform(position, transformation);
-
-                var horizontallyIn = (state.X >= transformedPosition.Left) && (state.X < transformedPosition.Right);
-                var verticallyIn = (state.Y >= transformedPosition.Top) && (state.Y < transformedPosition.Bottom);
-
-                if (horizontallyIn && verticallyIn)
+                if (state.IsInside(position, transformation))
                 {
                     return true;
                 }

@@ -59,14 +59,14 @@ namespace BRITEVEX.GOTK.Tests.GUI
 			Frames(2);
 		}
 
-		/// <summary>
-		/// Stops the music, whose worker thread would otherwise keep the test run alive.
-		/// </summary>
 		internal static ContentManager Content
 		{
 			get { return s_game.Content; }
 		}
 
+		/// <summary>
+		/// Stops the music, whose worker thread would otherwise keep the test run alive.
+		/// </summary>
 		internal static void StopMusic()
 		{
 			if (s_game != null)
