@@ -18,7 +18,7 @@ namespace BRITEVEX.GOTK.Core.Economies.Prices
         private readonly IList<PriceBoundariesModifiedDelegate> m_modificationDelegates = new List<PriceBoundariesModifiedDelegate>();
 
         /// <summary>
-        /// The decimal literal is 1.0, so the high bound is the low bound times (1 + margin),
+        /// The high bound is the low bound times (1 + margin),
         /// truncated: low 40 with margin 0.25 gives 50.
         /// </summary>
         internal ModifiablePriceBoundaries(int lowBound, decimal margin)
@@ -27,7 +27,7 @@ namespace BRITEVEX.GOTK.Core.Economies.Prices
 
             m_lowBound = lowBound;
 
-            m_highBound = (int)((new decimal(10, 0, 0, false, 1) + margin)*m_lowBound);
+            m_highBound = (int)((1.0m + margin)*m_lowBound);
         }
 
         /// <summary>
@@ -68,10 +68,10 @@ namespace BRITEVEX.GOTK.Core.Economies.Prices
             switch(type)
             {
                 case PriceBoundariesModificationTypes.Decrease:
-                    AdjustBounds(new decimal(8, 0, 0, false, 1));
+                    AdjustBounds(0.8m);
                     break;
                 case PriceBoundariesModificationTypes.Increase:
-                    AdjustBounds(new decimal(125, 0, 0, false, 2));
+                    AdjustBounds(1.25m);
                     break;
                 default:
                     throw new ArgumentException("type");
@@ -89,12 +89,12 @@ namespace BRITEVEX.GOTK.Core.Economies.Prices
         /// </summary>
         private void AdjustBounds(decimal factor)
         {
-            var lowFactor = (decimal)m_lowBound * factor;
+            var lowFactor = m_lowBound * factor;
 
             // The low bound never drops below zero.
             m_lowBound = Math.Max((int)lowFactor, 0);
 
-            var highFactor = (decimal)m_highBound * factor;
+            var highFactor = m_highBound * factor;
 
             // Clamped after the low bound so truncation cannot leave the high bound below the low
             // bound.

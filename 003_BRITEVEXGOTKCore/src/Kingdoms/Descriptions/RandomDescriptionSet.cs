@@ -39,9 +39,9 @@ namespace BRITEVEX.GOTK.Core.Kingdoms.Descriptions
             m_thingFamousFor = GOTKRandom.Instance.Next(Segments.ThingFamousFor.Length);
             
             // Same shuffle-and-take, so the two occupations always differ.
-            var occcupationsIndexes = MakeIndexesArray(Segments.Occupation);
-            ArrayShuffler.ShuffleInPlace(occcupationsIndexes);
-            m_occupations = occcupationsIndexes.Take(2).ToArray();
+            var occupationsIndexes = MakeIndexesArray(Segments.Occupation);
+            ArrayShuffler.ShuffleInPlace(occupationsIndexes);
+            m_occupations = occupationsIndexes.Take(2).ToArray();
 
             m_frequency = GOTKRandom.Instance.Next(Segments.Frequency.Length);
 

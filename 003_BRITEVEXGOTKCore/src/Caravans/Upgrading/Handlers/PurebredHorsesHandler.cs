@@ -29,7 +29,7 @@ namespace BRITEVEX.GOTK.Core.Caravans.Upgrading.Handlers
             m_initialValue = initialValue;
             // Only the first PurebredHorses upgrade is used; without one, the initial value is
             // returned unchanged.
-            m_upgrade = upgrades.Where(x => x.Type == UpgradeType.PurebredHorses).FirstOrDefault();
+            m_upgrade = upgrades.Where(x => x.Type == RELEVANT_UPGRADE_TYPE).FirstOrDefault();
         }
 
         #endregion

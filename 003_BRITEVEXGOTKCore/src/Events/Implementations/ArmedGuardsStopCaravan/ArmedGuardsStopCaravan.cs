@@ -85,8 +85,7 @@ namespace BRITEVEX.GOTK.Core.Events.Implementations.ArmedGuardsStopCaravan
 
             // No food is taken; the gold change is negative or zero.
             var foodGoldOutcome = new FoodGoldOutcome(0, fineGold);
-            var so = new Outcome(inventoryOutcomes, upgradeOutcomes, foodGoldOutcome, DESCRIPTION, Perception.Adverse);
-            return so;
+            return new Outcome(inventoryOutcomes, upgradeOutcomes, foodGoldOutcome, DESCRIPTION, Perception.Adverse);
         }
     }
 }

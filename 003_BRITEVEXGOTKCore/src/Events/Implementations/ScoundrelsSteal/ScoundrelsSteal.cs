@@ -37,17 +37,17 @@ namespace BRITEVEX.GOTK.Core.Events.Implementations.ScoundrelsSteal
         {
             // First throws if the caravan has no scoundrels upgrade.
             var scoundrels = caravan.Upgrading.Upgrades.Where(x => x.Type == UpgradeType.Scoundrels).First().Quantity.CurrentValue;
-            var whatSoundrelsStole = caravan.Trading.Inventory.ToArray();
+            var whatScoundrelsStole = caravan.Trading.Inventory.ToArray();
             // After shuffling, the first element is a random inventory item.
-            ArrayShuffler.ShuffleInPlace(whatSoundrelsStole);
+            ArrayShuffler.ShuffleInPlace(whatScoundrelsStole);
 
             // An empty inventory makes this index throw.
-            var firstInterestingItemThieved = whatSoundrelsStole[0];
+            var firstInterestingItemThieved = whatScoundrelsStole[0];
             // The stolen amount is drawn from an interval with the scoundrel count as its minimum
             // and twice that as its average.
-            IInterval intervalForQuantityOfGoodsSoundrelsStole = new MinAverageInterval(scoundrels, 2 * scoundrels);
+            IInterval intervalForQuantityOfGoodsScoundrelsStole = new MinAverageInterval(scoundrels, 2 * scoundrels);
 
-            var quantity = intervalForQuantityOfGoodsSoundrelsStole.GetRandomWithin();
+            var quantity = intervalForQuantityOfGoodsScoundrelsStole.GetRandomWithin();
             var inventoryOutcome = new InventoryOutcome(firstInterestingItemThieved, quantity);
 
             // Adding to the item's quantity fails if this exceeds the item's limit.

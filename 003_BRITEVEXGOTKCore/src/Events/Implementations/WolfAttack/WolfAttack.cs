@@ -59,12 +59,12 @@ namespace BRITEVEX.GOTK.Core.Events.Implementations.WolfAttack
         {
             const double maxProportionStealable = 0.25;
 
-            var steelLocks = caravan.Upgrading.Upgrades.Where(x => x.Type == UpgradeType.TrappedChests).FirstOrDefault();
-            if (steelLocks == null)
+            var trappedChests = caravan.Upgrading.Upgrades.Where(x => x.Type == UpgradeType.TrappedChests).FirstOrDefault();
+            if (trappedChests == null)
                 return maxProportionStealable;
 
             // Assumes a proportion in 0 to 1; at 0 nothing is taken.
-            var remaining = steelLocks.Quantity.GetRemainingProportion();
+            var remaining = trappedChests.Quantity.GetRemainingProportion();
             var stealable = maxProportionStealable*remaining;
             return stealable;
         }
