@@ -57,7 +57,7 @@ namespace BRITEVEX.GOTK.Tests.Kingdoms
                 new Location(1000.0, 1000.0)
             );
 
-            int minimum = 4;
+            int minimum = KingdomFactory.MINIMUM_GOODS_AMOUNT;
 
             HashSet<int> foundAmounts = new HashSet<int>();
             for (int i = 0; i < 1000; i++)

@@ -148,7 +148,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.FoodGoldStore
         {
             int pricePerUnitFood = 2;
             int initialFood = 15;
-            IFoodGoldStore foodGoldStore = new Core.Caravans.FoodGoldStore.FoodGoldStore(initialFood, initialGold, (double)pricePerUnitFood);
+            IFoodGoldStore foodGoldStore = new Core.Caravans.FoodGoldStore.FoodGoldStore(initialFood, initialGold, pricePerUnitFood);
             Assert.DoesNotThrow(
                 delegate
                 {

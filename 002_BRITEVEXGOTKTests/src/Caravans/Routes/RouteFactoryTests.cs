@@ -59,10 +59,10 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Routes
             // Both kingdoms are passed in; the only route would be source to destination, and it
             // is too expensive.
             IRouteFactory routeFactory = new RouteFactory(kingdoms);
-            int numberOfCaravans = 100;
+            int maxFoodCost = 100;
 
             // Act
-            var reachable = routeFactory.GetReachableRoutes(source, numberOfCaravans, costPerDistance);
+            var reachable = routeFactory.GetReachableRoutes(source, maxFoodCost, costPerDistance);
             // Materialises the result once so the assertion does not enumerate the sequence twice.
             var list = reachable as IList<IRoute> ?? reachable.ToList();
 
@@ -87,10 +87,10 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Routes
             // to.
             IKingdom[] kingdoms = new IKingdom[0];
             IRouteFactory routeFactory = new RouteFactory(kingdoms);
-            int numberOfCaravans = 100;
+            int maxFoodCost = 100;
 
             // Act
-            IEnumerable<IRoute> reachable = routeFactory.GetReachableRoutes(kingdom, numberOfCaravans, 1);
+            IEnumerable<IRoute> reachable = routeFactory.GetReachableRoutes(kingdom, maxFoodCost, 1);
             var list = reachable as IList<IRoute> ?? reachable.ToList();
 
             // Assert
@@ -113,10 +113,10 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Routes
             // A kingdom never counts as a route to itself.
             IKingdom[] kingdoms = new[] { kingdom };
             IRouteFactory routeFactory = new RouteFactory(kingdoms);
-            int numberOfCaravans = 100;
+            int maxFoodCost = 100;
 
             // Act
-            IEnumerable<IRoute> reachable = routeFactory.GetReachableRoutes(kingdom, numberOfCaravans, 1);
+            IEnumerable<IRoute> reachable = routeFactory.GetReachableRoutes(kingdom, maxFoodCost, 1);
             var list = reachable as IList<IRoute> ?? reachable.ToList();
 
             // Assert

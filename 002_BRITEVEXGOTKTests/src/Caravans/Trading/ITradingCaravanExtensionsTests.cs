@@ -34,11 +34,11 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
 		public void CanTrade_NotInInventory()
 		{
 			// The caravan holds gemstones only, so asking about opium must be refused.
-			var traider				= (ITradingCaravan)new TradingCaravan(foodGoldStore: null,
+			var trader				= (ITradingCaravan)new TradingCaravan(foodGoldStore: null,
 																		  inventory: new IInventoryItem[] { this.m_inventoryItemFactory.Create(GoodsPresets.GEMSTONES) });
 			var commodity			= this.m_commodityFactory.Create(GoodsPresets.OPIUM);
 
-			var result				= ITradingCaravanExtensions.CanTrade(traider, commodity);
+			var result				= ITradingCaravanExtensions.CanTrade(trader, commodity);
 
 			Assert.IsFalse(result);
 		}
@@ -48,12 +48,12 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
 		{
 			// Two separate inventory entries for the same goods count as ambiguous, and CanTrade
 			// refuses rather than picking one.
-			var traider				= (ITradingCaravan)new TradingCaravan(foodGoldStore:	null,
+			var trader				= (ITradingCaravan)new TradingCaravan(foodGoldStore:	null,
 																		  inventory:			new IInventoryItem[] { this.m_inventoryItemFactory.Create(GoodsPresets.GEMSTONES),
 																																					  this.m_inventoryItemFactory.Create(GoodsPresets.GEMSTONES)});
 			var commodity			= this.m_commodityFactory.Create(GoodsPresets.GEMSTONES);
 
-			var result				= ITradingCaravanExtensions.CanTrade(traider, commodity);
+			var result				= ITradingCaravanExtensions.CanTrade(trader, commodity);
 
 			Assert.IsFalse(result);
 		}
@@ -61,11 +61,11 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
 		[Test]
 		public void CanTrade_Success()
 		{
-			var traider = (ITradingCaravan)new TradingCaravan(foodGoldStore: null,
+			var trader = (ITradingCaravan)new TradingCaravan(foodGoldStore: null,
 															  inventory: new IInventoryItem[] { this.m_inventoryItemFactory.Create(GoodsPresets.GEMSTONES) });
 			var commodity = this.m_commodityFactory.Create(GoodsPresets.GEMSTONES);
 
-			var result = ITradingCaravanExtensions.CanTrade(traider, commodity);
+			var result = ITradingCaravanExtensions.CanTrade(trader, commodity);
 
 			Assert.IsTrue(result);
 		}
@@ -75,12 +75,12 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Trading
 		{
 			// The goods differ from the held gemstones and have a zero price, so false here may
 			// come from either rule.
-			var goods				= ZeroPricedCommodityCreator.Create(MaterialType.Opium);
+			var commodity			= ZeroPricedCommodityCreator.Create(MaterialType.Opium);
 			var inventoryItems		= new IInventoryItem[] { this.m_inventoryItemFactory.Create(GoodsPresets.GEMSTONES) };
-			var traider				= (ITradingCaravan)new TradingCaravan(foodGoldStore:	null,
+			var trader				= (ITradingCaravan)new TradingCaravan(foodGoldStore:	null,
 																		  inventory:			inventoryItems);
 
-			var result				= ITradingCaravanExtensions.CanTrade(traider, goods);
+			var result				= ITradingCaravanExtensions.CanTrade(trader, commodity);
 
 			Assert.IsFalse(result);
 		}

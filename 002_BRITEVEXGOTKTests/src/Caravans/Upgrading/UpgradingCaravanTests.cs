@@ -21,7 +21,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Upgrading
                 = FoodGoldStoreFactory
                 .Create(100000, 100000);
 
-            // The caravan holds only a capacity upgrade, so buying horses must find no match and
+            // The caravan holds only a steel locks upgrade, so buying horses must find no match and
             // throw.
             IUpgradingCaravan caravan = new UpgradingCaravan(
                 foodGoldStore,

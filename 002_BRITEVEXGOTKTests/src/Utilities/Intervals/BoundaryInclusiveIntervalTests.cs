@@ -51,10 +51,9 @@ namespace BRITEVEX.GOTK.Tests.Utilities.Intervals
 		public void GetRandomWithin_ThrowsWhenMinIsGreaterThanMax()
 		{
 			var min		= 10;
-			var avg		= 5;
+			var max		= 5;
 
-			// avg is used here as the max argument of the constructor.
-			Assert.Throws<ArgumentException>(() => new BoundaryInclusiveInterval(min, avg));
+			Assert.Throws<ArgumentException>(() => new BoundaryInclusiveInterval(min, max));
 		}
 		#endregion
 	}

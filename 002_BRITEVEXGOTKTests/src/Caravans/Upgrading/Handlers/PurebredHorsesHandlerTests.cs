@@ -38,7 +38,7 @@ namespace BRITEVEX.GOTK.Tests.Caravans.Upgrading.Handlers
 			// Each purchased unit cuts the cost by one percent: quantity 5 gives 13.05 * 0.95 =
 			// 12.3975.
 			double expectedModifier = 1 - 0.01*upgradeQuantity;
-			// The TightNegotiations upgrade in the list must not affect the result; only the
+			// The SteelLocks upgrade in the list must not affect the result; only the
 			// PurebredHorses type counts.
 			Assert.AreEqual(baseCost*expectedModifier, upgradeHandler.GetModifiedValue());
 		}

@@ -114,13 +114,13 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.ArmedGuardsStopCaravan
             IEconomy economy =
                 new Economy(
                     inventory.Select(x => x.Good),
-                    (ICommodityFactory)null);
+                    null);
 
             // No gold store is given here; the provider is expected to decide from inventory and
             // upgrades alone.
             ITradingCaravan trading =
                 new TradingCaravan(
-                    (IFoodGoldStore)null,
+                    null,
                     inventory);
 
             IUpgrade scoundrelsUpgrade =
@@ -141,8 +141,8 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.ArmedGuardsStopCaravan
             // touch them.
             ICaravan caravan =
                 new Caravan(
-                    (IFoodGoldStore)null,
-                    (ITravellingCaravan)null,
+                    null,
+                    null,
                     trading,
                     upgrading);
 

@@ -53,13 +53,13 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.ArmedGuardsStopCaravan
         public void GetOutcome_Success(int scoundrelsQuantity, int opiumQuantity, int initialGold)
         {
             // The gemstones stack is given this quantity, so the legal-goods check below compares
-            // against it; the name is kept though it has nothing to do with perception.
-            const int OPIUM_PERCEPTION = 30;
+            // against it.
+            const int GEMSTONES_QUANTITY = 30;
 
             ICaravan caravan;
             IEvent evt = Helper_MakeEvent(
                 opiumQuantity,
-                OPIUM_PERCEPTION,
+                GEMSTONES_QUANTITY,
                 scoundrelsQuantity,
                 initialGold,
                 out caravan);
@@ -78,7 +78,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.ArmedGuardsStopCaravan
             // Legal goods must be left alone: the gemstones stack keeps the full quantity it was
             // built with.
             Assert.AreEqual(
-                OPIUM_PERCEPTION,
+                GEMSTONES_QUANTITY,
                 caravan
                 .Trading
                 .Inventory
@@ -161,7 +161,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.ArmedGuardsStopCaravan
             IEconomy economy =
                 new Economy(
                     inventory.Select(x => x.Good),
-                    (ICommodityFactory)null);
+                    null);
 
             ITradingCaravan trading =
                 new TradingCaravan(

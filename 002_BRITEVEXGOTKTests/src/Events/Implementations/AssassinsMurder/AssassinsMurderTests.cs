@@ -64,9 +64,9 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.AssassinsMurder
 
                 //Enough to kill
                 Assert.IsTrue(deltaSwordsmenQuantity <= -1 * minimumToKill);
-                double percentageKilled = (double)(newSwordsmenCurrentQuantity) / (double)(swordsmenCount);
+                double proportionRemaining = (double)newSwordsmenCurrentQuantity / swordsmenCount;
                 //But not too many...
-                Assert.GreaterOrEqual(percentageKilled, 0.25);
+                Assert.GreaterOrEqual(proportionRemaining, 0.25);
                 Assert.AreEqual(Perception.Adverse, testOutcome.Perception);
             }
         }

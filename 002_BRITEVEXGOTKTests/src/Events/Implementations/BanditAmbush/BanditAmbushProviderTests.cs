@@ -100,7 +100,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.BanditAmbush {
 
             // For example, 300000 ambushes without swordsmen and 200000 with them gives 0.67,
             // which passes; if the rate does not drop at least 25% the test fails.
-            double proportion = (double)providedAfter / (double)providedBefore;
+            double proportion = (double)providedAfter / providedBefore;
 
             Assert.IsTrue(proportion < 0.75);
         }

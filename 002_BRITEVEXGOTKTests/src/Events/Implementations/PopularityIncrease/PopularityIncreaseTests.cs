@@ -71,10 +71,10 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.PopularityIncrease {
                 commodityFactory: CommodityFactoryFactory.Create());
             // Both commodities come from the same good; each records the starting high bound to
             // compare against later.
-            ICommodity commodityBefore = economy.CreateCommodity(gemstones);
-            int lowBoundBefore = commodityBefore.Price.PriceBoundaries.HighBound;
-            ICommodity commodityAfter = economy.CreateCommodity(gemstones);
-            int highBoundBefore = commodityAfter.Price.PriceBoundaries.HighBound;
+            ICommodity firstCommodity = economy.CreateCommodity(gemstones);
+            int firstHighBoundBefore = firstCommodity.Price.PriceBoundaries.HighBound;
+            ICommodity secondCommodity = economy.CreateCommodity(gemstones);
+            int secondHighBoundBefore = secondCommodity.Price.PriceBoundaries.HighBound;
 
             // 100 events on an economy with only one good should push its value above the starting
             // high bound.
@@ -87,8 +87,8 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.PopularityIncrease {
 
             // The current value must end strictly above the starting high bound, so the increases
             // must be able to go past the original range.
-            Assert.Greater(commodityBefore.Price.CurrentValue, lowBoundBefore);
-            Assert.Greater(commodityAfter.Price.CurrentValue, highBoundBefore);
+            Assert.Greater(firstCommodity.Price.CurrentValue, firstHighBoundBefore);
+            Assert.Greater(secondCommodity.Price.CurrentValue, secondHighBoundBefore);
         }
     }
 }

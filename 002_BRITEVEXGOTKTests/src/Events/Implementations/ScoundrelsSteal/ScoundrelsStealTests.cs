@@ -22,7 +22,7 @@ using BRITEVEX.GOTK.Core.Utilities.DataStructures;
 using BRITEVEX.GOTK.Core.Utilities.Intervals;
 using BRITEVEX.GOTK.Tests.TestMocks;
 
-namespace BRITEVEX.GOTK.Tests.Events.Implementations.SoundrelsSteal
+namespace BRITEVEX.GOTK.Tests.Events.Implementations.ScoundrelsSteal
 {
 	[TestFixture]
 	internal sealed class ScoundrelsStealTests
@@ -36,7 +36,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.SoundrelsSteal
 		public void TypeCheck()
 		{
 			// Only Type is read, so a null caravan is enough here.
-			IEvent sut = new ScoundrelsSteal(null);
+			IEvent sut = new Core.Events.Implementations.ScoundrelsSteal.ScoundrelsSteal(null);
 			Assert.AreEqual(EventType.ScoundrelsSteal, sut.Type);
 		}
 
@@ -125,8 +125,8 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.SoundrelsSteal
 				MaterialsPresets.GEMSTONES, new ModifiablePriceBoundariesMock(100, 10000));
 			IGood opium = new Good(
 				MaterialsPresets.OPIUM, new ModifiablePriceBoundariesMock(100, 10000));
-			IInventoryItem item1 = new InventoryItem(gemstones, new Quantity(5), 1);
-			IInventoryItem item2 = new InventoryItem(opium, new Quantity(5), 1);
+			IInventoryItem item1 = new InventoryItem(gemstones, new Quantity(INITIAL_INVENTORY_ITEM_QUANTITY), 1);
+			IInventoryItem item2 = new InventoryItem(opium, new Quantity(INITIAL_INVENTORY_ITEM_QUANTITY), 1);
 			IEnumerable<IInventoryItem> inventory = new[] { item1, item2 };
 			// Null factory: the test never creates commodities.
 			IEconomy economy = new Economy(inventory.Select(x => x.Good), commodityFactory: null);
@@ -150,7 +150,7 @@ namespace BRITEVEX.GOTK.Tests.Events.Implementations.SoundrelsSteal
 				travellingCaravan: null,
 				tradingCaravan,
 				upgradingCaravan);
-			IEvent sut = new ScoundrelsSteal(caravan);
+			IEvent sut = new Core.Events.Implementations.ScoundrelsSteal.ScoundrelsSteal(caravan);
 			return sut;
 		}
 	}

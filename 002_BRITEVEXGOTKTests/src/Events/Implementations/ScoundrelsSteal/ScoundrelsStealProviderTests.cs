@@ -1,4 +1,4 @@
-namespace BRITEVEX.GOTK.Tests.Events.Implementations.SoundrelsSteal {
+namespace BRITEVEX.GOTK.Tests.Events.Implementations.ScoundrelsSteal {
     using NUnit.Framework;
     using BRITEVEX.GOTK.Core.Caravans;
     using BRITEVEX.GOTK.Core.Caravans.FoodGoldStore;
