@@ -56,11 +56,11 @@ namespace BRITEVEX.GOTK.GUI.Views
 
             // Both the dialog frame and the outcome content use this same 500x500 area at (50,
             // 50).
-            Rectangle fullScreen = new Rectangle(50, 50, 500, 500);
-            IRenderable dialog = dialogFactory.Create(DialogStyle.Standard, fullScreen, closeDialog);
+            Rectangle dialogRectangle = new Rectangle(50, 50, 500, 500);
+            IRenderable dialog = dialogFactory.Create(DialogStyle.Standard, dialogRectangle, closeDialog);
 
             IUpgradeFactory upgradeFactory = new UpgradeFactory(textRectangleRenderer, upgradeRenderer, mouseStateProvider, dialogFactory);
-            IRenderable outcomeView = OutcomeFactory.Create(fullScreen, theEvent, spriteBatch, textures, goodFactory, foodGoldFactory, caravan, upgradeFactory);
+            IRenderable outcomeView = OutcomeFactory.Create(dialogRectangle, theEvent, spriteBatch, textures, goodFactory, foodGoldFactory, caravan, upgradeFactory);
 
             // The dialog is drawn before the outcome, so the outcome appears over the dialog
             // background.

@@ -89,7 +89,7 @@ namespace BRITEVEX.GOTK.GUI.Views
 
             var travellingCaravanRenderer = new TravellingCaravanRenderer(spriteBatch, textures);
             var upgradeRenderer = new UpgradeRenderer(spriteBatch, textures);
-            var caravanLabelRenderer = new FoodGoldRenderer(spriteBatch, textures);
+            var foodGoldRenderer = new FoodGoldRenderer(spriteBatch, textures);
 
             var kingdomLayoutRenderer = new LayoutRenderer(spriteBatch, textures);
             var kingdomCrestRenderer = new CrestRenderer(spriteBatch, textures);
@@ -122,7 +122,7 @@ namespace BRITEVEX.GOTK.GUI.Views
                 textures,
                 travellingCaravanRenderer,
                 upgradeRenderer,
-                caravanLabelRenderer,
+                foodGoldRenderer,
                 sampleKingdom,
                 detailedKingdomFactory,
                 goodFactory,

@@ -79,27 +79,27 @@ namespace BRITEVEX.GOTK.GUI.Views
             IGoodFactory goodFactory = new GoodFactory(labelRenderer, goodRenderer, mouseStateProvider, dialogFactory);
             IPriceFactory priceFactory = new PriceFactory(priceRenderer);
 
-            var cadexLayoutRenderer = new LayoutRenderer(this.m_spriteBatch, textures);
-            var cadexCrestRenderer = new CrestRenderer(this.m_spriteBatch, textures);
+            var layoutRenderer = new LayoutRenderer(this.m_spriteBatch, textures);
+            var crestRenderer = new CrestRenderer(this.m_spriteBatch, textures);
             var scrollRenderer = new ScrollRenderer(this.m_spriteBatch, textures);
             var descriptionRenderer = new DescriptionRenderer(this.m_spriteBatch, textures);
 
             var foodGoldRenderer = new FoodGoldRenderer(this.m_spriteBatch, textures);
             var foodPurchasingRenderer = new FoodPurchasingRenderer(this.m_spriteBatch, textures);
 
-            var labelRenderer1 = new TravellingCaravanRenderer(this.m_spriteBatch, textures);
+            var travellingCaravanRenderer = new TravellingCaravanRenderer(this.m_spriteBatch, textures);
             var inventoryLabelRenderer = new InventoryLabelRenderer(this.m_spriteBatch, textures);
             var commoditiesLabelRenderer = new TradedCommoditiesLabelRenderer(this.m_spriteBatch, textures);
 
             // The kingdoms are adapted once, and that same adapted set goes to the
             // detailed-kingdom, influence and market factories, so all three work from one
             // collection.
-            var visibleKingdoms = KingdomToVisibleKingdomAdapterFactory.Create(kingdoms);
+            var kingdomAdapter = KingdomToVisibleKingdomAdapterFactory.Create(kingdoms);
 
             var detailedKingdomFactory = new DetailedKingdomFactory(
-                visibleKingdoms,
-                cadexLayoutRenderer,
-                cadexCrestRenderer,
+                kingdomAdapter,
+                layoutRenderer,
+                crestRenderer,
                 scrollRenderer,
                 descriptionRenderer);
 
@@ -110,25 +110,25 @@ namespace BRITEVEX.GOTK.GUI.Views
                 buttonFactory,
                 foodGoldFactory,
                 foodPurchasingRenderer,
-                labelRenderer1);
+                travellingCaravanRenderer);
             var sellAllFactory = new SellAllFactory(buttonFactory);
 
             var inventoryFactory = new InventoryFactory(
                 goodFactory,
                 inventoryLabelRenderer,
-                labelRenderer1);
+                travellingCaravanRenderer);
 
             var commoditiesFactory = new TradedCommoditiesFactory(
                 goodFactory,
                 commoditiesLabelRenderer,
-                cadexCrestRenderer);
+                crestRenderer);
 
             var buyMaxFactory = new BuyMaxFactory(buttonFactory);
 
             var influenceFactory = new InfluenceFactory(
                 buttonFactory,
                 priceFactory,
-                visibleKingdoms,
+                kingdomAdapter,
                 dialogFactory,
                 mouseStateProvider,
                 labelRenderer);
@@ -150,7 +150,7 @@ namespace BRITEVEX.GOTK.GUI.Views
                 caravan,
                 inventoryFactory,
                 commoditiesFactory,
-                visibleKingdoms,
+                kingdomAdapter,
                 buyMaxFactory,
                 influenceFactory,
                 priceIntervalFactory);

@@ -114,7 +114,7 @@ namespace BRITEVEX.GOTK.GUI.Controllers.Implementations
 
         #endregion
 
-        #region Methodss
+        #region Methods
 
         /// <summary>
         /// Progresses a frame.

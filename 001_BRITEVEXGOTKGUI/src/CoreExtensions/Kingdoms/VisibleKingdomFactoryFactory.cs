@@ -24,8 +24,8 @@ namespace BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms
             IKingdomFactory kingdomFactory = KingdomFactoryFactory.Create(worldArea, economy, nameGenerator, locationGenerator, descriptionGenerator);
             ICrestGenerator crestGenerator = CrestGeneratorFactory.Create();
             ILayoutGenerator layoutGenerator = LayoutGeneratorFactory.Create();
-            IVisibleKingdomFactory genericColouredFactory = new VisibleKingdomFactory(kingdomFactory, crestGenerator, layoutGenerator);
-            return genericColouredFactory;
+            IVisibleKingdomFactory visibleKingdomFactory = new VisibleKingdomFactory(kingdomFactory, crestGenerator, layoutGenerator);
+            return visibleKingdomFactory;
         }
     }
 }

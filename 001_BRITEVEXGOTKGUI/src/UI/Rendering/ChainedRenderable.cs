@@ -5,16 +5,16 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering
 {
 	internal sealed class ChainedRenderable : IRenderable
 	{
-		readonly IEnumerable<IRenderable> m_goods;
+		readonly IEnumerable<IRenderable> m_renderables;
 
-		internal ChainedRenderable(IEnumerable<IRenderable> goods)
+		internal ChainedRenderable(IEnumerable<IRenderable> renderables)
 		{
-			m_goods = goods;
+			m_renderables = renderables;
 		}
 
-		internal ChainedRenderable(params IRenderable[] goods)
+		internal ChainedRenderable(params IRenderable[] renderables)
 		{
-			m_goods = goods;
+			m_renderables = renderables;
 		}
 
 		/// <summary>
@@ -23,9 +23,9 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering
 		/// </summary>
 		void IRenderable.Render(Microsoft.Xna.Framework.Matrix transformation, bool suppressInput, IFrameContext frameContext)
 		{
-			foreach (var good in m_goods)
+			foreach (var renderable in m_renderables)
 			{
-				good.Render(transformation, suppressInput, frameContext);
+				renderable.Render(transformation, suppressInput, frameContext);
 			}
 		}
 	}

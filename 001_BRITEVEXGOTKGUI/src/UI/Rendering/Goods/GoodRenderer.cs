@@ -29,21 +29,21 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Goods
             m_spriteBatch.Draw(m_textures.Misc.DialogBack, where, Color.Silver);
 
             // z-index 2
-            var r1 = new Rectangle(where.Right - iconSize, where.Top, iconSize, iconSize);
-            m_spriteBatch.Draw(m_textures.Goods.Materials[good.Material.Type], r1, Color.White);
+            var iconPosition = new Rectangle(where.Right - iconSize, where.Top, iconSize, iconSize);
+            m_spriteBatch.Draw(m_textures.Goods.Materials[good.Material.Type], iconPosition, Color.White);
 
             string quantityText = $"{quantity}";
             var goodName = good.Material.ToString();
 
             // z-index 3 (top-most, if overlaps with others)
-            var r2 = new Rectangle(where.Left, where.Top, where.Width - iconSize, iconSize);
-            TextRenderingUtilities.RenderPlainText(m_textures.Fonts.Quantity, m_spriteBatch, Color.Black, r2, quantityText, true);
+            var quantityPosition = new Rectangle(where.Left, where.Top, where.Width - iconSize, iconSize);
+            TextRenderingUtilities.RenderPlainText(m_textures.Fonts.Quantity, m_spriteBatch, Color.Black, quantityPosition, quantityText, true);
 
             var goodNameLabelFont = m_textures.Fonts.GoodLabel;
             // The name label goes below the row, so it draws outside the given rectangle, with
             // height taken from the measured text.
-            var r3 = new Rectangle(where.Left, where.Top + iconSize, where.Width, (int)goodNameLabelFont.MeasureString(goodName).Y);
-            TextRenderingUtilities.RenderPlainText(goodNameLabelFont, m_spriteBatch, Color.Black, r3, goodName, true);
+            var namePosition = new Rectangle(where.Left, where.Top + iconSize, where.Width, (int)goodNameLabelFont.MeasureString(goodName).Y);
+            TextRenderingUtilities.RenderPlainText(goodNameLabelFont, m_spriteBatch, Color.Black, namePosition, goodName, true);
         }
 
         /// <summary>
@@ -56,8 +56,8 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Goods
             var remainders = where.Width - iconSize;
             var left = remainders / 2;
   
-            var r4 = new Rectangle(where.Left + left, where.Top, iconSize, iconSize);
-            m_spriteBatch.Draw(m_textures.Goods.Materials[good.Material.Type], r4, Color.White);
+            var iconPosition = new Rectangle(where.Left + left, where.Top, iconSize, iconSize);
+            m_spriteBatch.Draw(m_textures.Goods.Materials[good.Material.Type], iconPosition, Color.White);
         }
     }
 }

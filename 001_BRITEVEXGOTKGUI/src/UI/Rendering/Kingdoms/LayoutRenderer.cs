@@ -88,11 +88,9 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms
 
                 for (var i = 0; i < count; ++i)
                 {
-                    // The names are swapped: yValue is the horizontal coordinate from the sine and
-                    // xValue the vertical one from the cosine, as used in the rectangle below.
-                    var yValue = (int)(left + xrad + (xrad * Math.Sin(i * amplitude)));
-                    var xValue = (int)(top + yrad + (yrad * Math.Cos(i * amplitude)));
-                    this.m_spriteBatch.Draw(this.m_textures.Kingdoms.Buildings[buildingsAll[i]], new Rectangle(yValue, xValue, bsize, bsize), Color.White);
+                    var xValue = (int)(left + xrad + (xrad * Math.Sin(i * amplitude)));
+                    var yValue = (int)(top + yrad + (yrad * Math.Cos(i * amplitude)));
+                    this.m_spriteBatch.Draw(this.m_textures.Kingdoms.Buildings[buildingsAll[i]], new Rectangle(xValue, yValue, bsize, bsize), Color.White);
                 }
 
                 // The market icon is a fifth of the width, drawn last and centred on the box so it

@@ -62,7 +62,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Landscapes
             const int RIVER_COUNT = 1;
             for (var i = 0; i < RIVER_COUNT; i++)
             {
-                const int MAX_DIRECTORY = 8;
+                const int MAX_IN_DIRECTION = 8;
                 var countInDirectory = 0;
 
                 var shiftX = new int[RIVER_SHIFT_COUNT];
@@ -85,7 +85,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Landscapes
                         // The longer a run continues, the more likely it is to end. Once
                         // countInDirectory reaches 8, it always breaks and picks a new random
                         // direction.
-                        if (rand + countInDirectory < MAX_DIRECTORY)
+                        if (rand + countInDirectory < MAX_IN_DIRECTION)
                         {
                             // keep going in the same direction
                             if (shiftX[j - 1] < 0)

@@ -188,8 +188,8 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Landscapes
             int bearWidth = 40;
             // The bear is placed half a tile right of the top strip's center, and half a tile up
             // from the top strip's bottom edge.
-            var bearMono = new Rectangle(top.Left + top.Width / 2 + tileSize / 2, top.Bottom - tileSize / 2, bearWidth, bearWidth);
-            this.m_spriteBatch.Draw(m_textures.Landscapes.Bear, bearMono, Color.White);
+            var bearPosition = new Rectangle(top.Left + top.Width / 2 + tileSize / 2, top.Bottom - tileSize / 2, bearWidth, bearWidth);
+            this.m_spriteBatch.Draw(m_textures.Landscapes.Bear, bearPosition, Color.White);
         }
     }
 }

@@ -31,19 +31,18 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Scrolling
         void IRenderable.Render(Matrix transformation, bool suppressInput, IFrameContext frameContext)
         {
             // The twelve zones tile the edge band; each corner is covered by two zones, one along
-            // each edge, so a corner scrolls on both axes at once. The east/west names are
-            // reversed: eastRect lies on the left edge and scrolls with positive x.
-            var eastRect = new Rectangle(0, 200, OVERLAY_THICKNESS, 400);
+            // each edge, so a corner scrolls on both axes at once.
+            var westRect = new Rectangle(0, 200, OVERLAY_THICKNESS, 400);
             var northWestRect = new Rectangle(0, 0, 250, OVERLAY_THICKNESS);
             var topLeftRect = new Rectangle(0, 0, OVERLAY_THICKNESS, 200);
             var northRect = new Rectangle(250, 0, 500, OVERLAY_THICKNESS);
             var northEastRect = new Rectangle(750, 0, 250, OVERLAY_THICKNESS);
             var topRightRect = new Rectangle(950, 0, OVERLAY_THICKNESS, 200);
-            var westRect = new Rectangle(950, 200, OVERLAY_THICKNESS, 400);
-            var southWestRect = new Rectangle(750, 750, 250, OVERLAY_THICKNESS);
+            var eastRect = new Rectangle(950, 200, OVERLAY_THICKNESS, 400);
+            var southEastRect = new Rectangle(750, 750, 250, OVERLAY_THICKNESS);
             var bottomRightRect = new Rectangle(950, 600, OVERLAY_THICKNESS, 200);
             var southRect = new Rectangle(250, 750, 500, OVERLAY_THICKNESS);
-            var southEastRect = new Rectangle(0, 750, 250, OVERLAY_THICKNESS);
+            var southWestRect = new Rectangle(0, 750, 250, OVERLAY_THICKNESS);
             var bottomLeftRect = new Rectangle(0, 600, OVERLAY_THICKNESS, 200);
 
             // Arrows are drawn even when input is suppressed; only the scrolling is skipped.
@@ -63,15 +62,15 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Scrolling
                 {
                     m_transformationProvider.ScrollBy(0, SCROLL_INCREMENT, false);
                 }
-                if (mouseState.IsInsideAny(transformation, southRect, southWestRect, bottomRightRect, southEastRect, bottomLeftRect))
+                if (mouseState.IsInsideAny(transformation, southRect, southEastRect, bottomRightRect, southWestRect, bottomLeftRect))
                 {
                     m_transformationProvider.ScrollBy(0, -SCROLL_INCREMENT, false);
                 }
-                if (mouseState.IsInsideAny(transformation, northWestRect, topLeftRect, eastRect, southEastRect, bottomLeftRect))
+                if (mouseState.IsInsideAny(transformation, northWestRect, topLeftRect, westRect, southWestRect, bottomLeftRect))
                 {
                     m_transformationProvider.ScrollBy(SCROLL_INCREMENT, 0, false);
                 }
-                if (mouseState.IsInsideAny(transformation, northEastRect, topRightRect, westRect, southWestRect, bottomRightRect))
+                if (mouseState.IsInsideAny(transformation, northEastRect, topRightRect, eastRect, southEastRect, bottomRightRect))
                 {
                     m_transformationProvider.ScrollBy(-SCROLL_INCREMENT, 0, false);
                 }

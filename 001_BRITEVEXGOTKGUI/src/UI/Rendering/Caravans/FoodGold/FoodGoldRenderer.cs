@@ -53,7 +53,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Caravans.FoodGold
             var foodPosition = new Rectangle(
                 where.Left + (where.Width / 2) - (totalWidth / 2),
                 where.Top,
-                (int)totalWidth - imgsize,
+                totalWidth - imgsize,
                 imgsize);
             // The backing extends 3 pixels past the text box on every side and across the icon:
             // width is text width + 25 + 6.
@@ -78,20 +78,20 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Caravans.FoodGold
                 this.m_spriteBatch.Draw(this.m_textures.Caravan.Food, foodImagePosition, Color.White);
             }
 
-            var goldFont = this.m_textures.Fonts.GoodLabel;
+            var labelFont = this.m_textures.Fonts.GoodLabel;
             // Both label positions use the size of the word "food", so the "gold" label gets the
             // same box.
-            var goldHeight = (int)goldFont.MeasureString("food").Y;
-            var goldWidth = (int)goldFont.MeasureString("food").X;
+            var labelHeight = (int)labelFont.MeasureString("food").Y;
+            var labelWidth = (int)labelFont.MeasureString("food").X;
             var foodLabelPosition = new Rectangle(
                 foodImagePosition.Right + 8,
                 foodImagePosition.Top + 4,
-                goldWidth,
-                goldHeight);
+                labelWidth,
+                labelHeight);
             if (food != null)
             {
                 TextRenderingUtilities.RenderPlainText(
-                    goldFont,
+                    labelFont,
                     this.m_spriteBatch,
                     Color.Black,
                     foodLabelPosition,
@@ -103,7 +103,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Caravans.FoodGold
             // it just under the food label.
             var goldPosition = new Rectangle(
                 foodPosition.Left,
-                foodPosition.Bottom - 7 + goldHeight,
+                foodPosition.Bottom - 7 + labelHeight,
                 totalWidth - imgsize,
                 imgsize);
             var goldbackPosition = new Rectangle(
@@ -131,12 +131,12 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Caravans.FoodGold
             var goldLabelPosition = new Rectangle(
                 goldImagePosition.Right + 8,
                 goldImagePosition.Top + 4,
-                goldWidth,
-                goldHeight);
+                labelWidth,
+                labelHeight);
             if (gold != null)
             {
                 TextRenderingUtilities.RenderPlainText(
-                    goldFont,
+                    labelFont,
                     this.m_spriteBatch,
                     Color.Black,
                     goldLabelPosition,

@@ -28,11 +28,11 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.BuySell
             var margin = 2;
             // Each button is half the width less 1 pixel, leaving a 2 pixel gap; width 100 gives
             // two 49 pixel buttons at offsets 0 and 51.
-            var buyBuySize = halfWidth - (margin / 2);
-            var buyPosition = new Rectangle(position.Left, position.Top, buyBuySize, position.Height);
+            var buttonWidth = halfWidth - (margin / 2);
+            var buyPosition = new Rectangle(position.Left, position.Top, buttonWidth, position.Height);
             IRenderable buy = new Buy(commodity, caravan, buyPosition, m_buttonFactory);
 
-            var sellPosition = new Rectangle(position.Left + buyBuySize + margin, position.Top, buyBuySize, position.Height);
+            var sellPosition = new Rectangle(position.Left + buttonWidth + margin, position.Top, buttonWidth, position.Height);
             IRenderable sell = new Sell(inventory, commodity, caravan, sellPosition, m_buttonFactory);
 
             return new ChainedRenderable(new IRenderable[] { buy, sell });

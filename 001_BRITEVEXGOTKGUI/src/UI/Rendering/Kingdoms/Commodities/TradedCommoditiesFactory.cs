@@ -27,15 +27,15 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.Commodities
 			// The 375 by 50 label sits directly above where and shows the caravan's current
 			// kingdom.
 			Rectangle labelPosition = new Rectangle(where.Left, where.Top - 50, 375, 50);
-			IRenderable tcl = new TradedCommoditiesLabel(m_labelRenderer, m_crestRenderer, labelPosition, kingdomAdapter.Adapt(caravan.Travelling.CurrentKingdom));
+			IRenderable label = new TradedCommoditiesLabel(m_labelRenderer, m_crestRenderer, labelPosition, kingdomAdapter.Adapt(caravan.Travelling.CurrentKingdom));
 
 			var commodities = CoreExtensions.Utilities.Utilities.RearrangeCurrentKingdomCommoditiesToMatchCaravan(caravan);
 			// Quantities here are the goods' current values, unlike the world hover, which shows
 			// 0.
-			IRenderable gs = GoodsSetFactory.Create(m_goodFactory, where, commodities, x => x.Good, x => x.Quantity.CurrentValue);
+			IRenderable goodsSet = GoodsSetFactory.Create(m_goodFactory, where, commodities, x => x.Good, x => x.Quantity.CurrentValue);
 
 			// The label renders first, then the goods.
-			return new ChainedRenderable(tcl, gs);
+			return new ChainedRenderable(label, goodsSet);
 		}
 	}
 }

@@ -115,7 +115,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.Market
                 dialogRect.Bottom - 100,
                 contentWidth,
                 34);
-            var inventoryFactory1 = inventoryFactory.Create(inventoryPosition, caravan);
+            var inventory = inventoryFactory.Create(inventoryPosition, caravan);
             // The market rows form a stack from 400 pixels below the dialog top: goods, prices,
             // price boundaries, buy max, buy/sell, sell all, each placed from the previous row's
             // bottom; changing one height moves all rows below.
@@ -130,44 +130,44 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.Market
                 goodsPosition.Bottom + 23,
                 contentWidth,
                 25);
-            var tradedPricesFactory = TradedPricesFactory.Create(priceFactory, priceMultipliersPosition, caravan);
+            var tradedPrices = TradedPricesFactory.Create(priceFactory, priceMultipliersPosition, caravan);
 
             // the boundaries.
-            var priceIPosition = new Rectangle(
+            var priceIntervalsPosition = new Rectangle(
                 dialogRect.Left + edge,
                 priceMultipliersPosition.Bottom + 7,
                 contentWidth,
                 30);
             // The boundaries are for the caravan's current kingdom, the same one the detailed
             // kingdom view shows.
-            var priceBoundariesSet = PriceIntervalSetFactory.Create(priceIntervalFactory, priceIPosition, caravan, caravan.Travelling.CurrentKingdom);
+            var priceBoundariesSet = PriceIntervalSetFactory.Create(priceIntervalFactory, priceIntervalsPosition, caravan, caravan.Travelling.CurrentKingdom);
             var buyMaxPosition = new Rectangle(
                 dialogRect.Left + edge,
-                priceIPosition.Bottom + 7,
+                priceIntervalsPosition.Bottom + 7,
                 contentWidth,
                 30);
-            var buyMaxFactory1 = BuyMaxSetFactory.Create(buyMaxFactory, buyMaxPosition, caravan);
+            var buyMaxSet = BuyMaxSetFactory.Create(buyMaxFactory, buyMaxPosition, caravan);
             var buySellPosition = new Rectangle(
                 dialogRect.Left + edge,
                 buyMaxPosition.Bottom + 2,
                 contentWidth,
                 30);
-            var buySellFactory1 = BuySellSetFactory.Create(buySellFactory, buySellPosition, caravan);
+            var buySellSet = BuySellSetFactory.Create(buySellFactory, buySellPosition, caravan);
             var sellAllPosition = new Rectangle(
                 dialogRect.Left + edge,
                 buySellPosition.Bottom + 2,
                 contentWidth,
                 30);
-            var sellAllFactory1 = SellAllSetFactory.Create(sellAllFactory, sellAllPosition, caravan);
+            var sellAllSet = SellAllSetFactory.Create(sellAllFactory, sellAllPosition, caravan);
             // Chain order is draw order, so later rows draw over earlier ones where they overlap.
             var otherMarketStuff = new ChainedRenderable(
                 commodities,
-                inventoryFactory1,
-                tradedPricesFactory,
+                inventory,
+                tradedPrices,
                 priceBoundariesSet,
-                buyMaxFactory1,
-                buySellFactory1,
-                sellAllFactory1);
+                buyMaxSet,
+                buySellSet,
+                sellAllSet);
 
             // place on the body...
             var kingdomSize = 380;
@@ -192,9 +192,9 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.Market
                 170, 40);
             var influence = influenceFactory.Create(influencePosition, caravan);
 
-            var details1 = new ChainedRenderable(otherMarketStuff, detailedKingdom, foodPurchasing, influence);
+            var details = new ChainedRenderable(otherMarketStuff, detailedKingdom, foodPurchasing, influence);
             // The dialog background is chained first so all market content draws over it.
-            var single = new ChainedRenderable(dialog, details1);
+            var single = new ChainedRenderable(dialog, details);
             return single;
         }
     }

@@ -18,7 +18,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.PriceIntervals.PriceIntervalSet
         /// <summary>
         /// Creates a price interval set.
         /// </summary>
-        /// <param name="priceFactory">
+        /// <param name="priceIntervalFactory">
         /// A price interval factory.
         /// </param>
         /// <param name="where">
@@ -33,7 +33,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.PriceIntervals.PriceIntervalSet
         /// <returns>
         /// The renderable created.
         /// </returns>
-        internal static IRenderable Create(IPriceIntervalFactory priceFactory, Rectangle where, ICaravan caravan, IKingdom kingdom)
+        internal static IRenderable Create(IPriceIntervalFactory priceIntervalFactory, Rectangle where, ICaravan caravan, IKingdom kingdom)
         {
             // Uses the same reordering as the traded prices, so boundaries line up with the goods
             // above; the kingdom argument is not used.
@@ -42,14 +42,14 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.PriceIntervals.PriceIntervalSet
             // the set so positions stay aligned.
             Func<ICommodity, IPriceBoundaries> converter = x => x == null ? null : x.Price.PriceBoundaries;
             var priceBoundariesRaw = commodities.Select(x => converter(x));
-            Func<IPriceBoundaries, Rectangle, IRenderable> cast = (item, position) =>
+            Func<IPriceBoundaries, Rectangle, IRenderable> createItem = (item, position) =>
             {
-                IRenderable item2 = priceFactory.Create(item, position);
-                return item2;
+                IRenderable priceInterval = priceIntervalFactory.Create(item, position);
+                return priceInterval;
             };
             // The set lays out one renderable per entry, each created through the price interval
             // factory with its position.
-            var set = SetFactory.Create(where, priceBoundariesRaw, cast);
+            var set = SetFactory.Create(where, priceBoundariesRaw, createItem);
             return set;
         }
     }

@@ -18,11 +18,11 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.BuyMax.BuyMaxSet
         /// <summary>
         /// Creates a new buy max set.
         /// </summary>
-        /// <param name="sellAllFactory">A sell all factory.</param>
+        /// <param name="buyMaxFactory">A buy max factory.</param>
         /// <param name="where">Where to place the set.</param>
         /// <param name="caravan">The caravan.</param>
         /// <returns>A buy max set.</returns>
-        internal static IRenderable Create(IBuyMaxFactory sellAllFactory, Rectangle where, ICaravan caravan)
+        internal static IRenderable Create(IBuyMaxFactory buyMaxFactory, Rectangle where, ICaravan caravan)
         {
             // The inventory and the rearranged commodities are paired by index, so both must be in
             // the same order. commodities must hold at least as many entries as inventory, or the
@@ -41,8 +41,8 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms.BuyMax.BuyMaxSet
             // inventory is empty, the set has no items.
             Func<Tuple<IInventoryItem, ICommodity>, Rectangle, IRenderable> createItem = (item, position) =>
             {
-                IRenderable sellAll = sellAllFactory.Create(item.Item1, item.Item2, caravan, position);
-                return sellAll;
+                IRenderable buyMax = buyMaxFactory.Create(item.Item1, item.Item2, caravan, position);
+                return buyMax;
             };
 
             IRenderable buyMaxSet = SetFactory.Create(where, group, createItem);
