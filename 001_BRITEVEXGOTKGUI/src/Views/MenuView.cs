@@ -46,18 +46,18 @@ namespace BRITEVEX.GOTK.GUI.Views
             int menuItemWidth = 400;
             // Centres each 400-wide item on the 1000-wide layout, giving left = 300. Items are 50
             // high, and their tops at 270, 370 and 470 leave 50-pixel gaps.
-            var toRectangle = new Func<int, Rectangle>(l => new Rectangle((1000 - menuItemWidth) / 2, l, menuItemWidth, 50));
+            var toRectangle = new Func<int, Rectangle>(l => new Rectangle((Screen.WINDOW_WIDTH - menuItemWidth) / 2, l, menuItemWidth, 50));
             var start = menuItemFactory.Create(toRectangle(270), "Start Game", startAction);
             var credits = menuItemFactory.Create(toRectangle(370), "Credits", creditsAction);
             var exit = menuItemFactory.Create(toRectangle(470), "Exit", exitAction);
             Action titleAction = () =>
             {
-                TextRenderingUtilities.RenderDropShadowText(textures.Fonts.Menu, spriteBatch, Color.White, new Rectangle(0,50,1000,50), "Gold of the Kingdoms");
+                TextRenderingUtilities.RenderDropShadowText(textures.Fonts.Menu, spriteBatch, Color.White, new Rectangle(0,50,Screen.WINDOW_WIDTH,50), "Gold of the Kingdoms");
             };
             var title = new DelegateRendererRenderable(titleAction);
             Action nameAction = () =>
             {
-                TextRenderingUtilities.RenderDropShadowText(textures.Fonts.Quantity, spriteBatch, Color.White, new Rectangle(0,100,1000,50), "Written by Alex Carver, 2014");
+                TextRenderingUtilities.RenderDropShadowText(textures.Fonts.Quantity, spriteBatch, Color.White, new Rectangle(0,100,Screen.WINDOW_WIDTH,50), "Written by Alex Carver, 2014");
             };
             var name = new DelegateRendererRenderable(nameAction);
 

@@ -36,7 +36,7 @@ namespace BRITEVEX.GOTK.GUI.Views
             const int MENU_ITEM_WIDTH = 400;
             // The buttons are centred on a screen 1000 wide. A 400-wide item starts at x = 300,
             // and the argument gives its y.
-            Func<int, Rectangle> getMenuButtonPosition = x => new Rectangle((1000 - MENU_ITEM_WIDTH) / 2, x, MENU_ITEM_WIDTH, 50);
+            Func<int, Rectangle> getMenuButtonPosition = x => new Rectangle((Screen.WINDOW_WIDTH - MENU_ITEM_WIDTH) / 2, x, MENU_ITEM_WIDTH, 50);
             var buttonFactory = new ButtonFactory(spriteBatch, textures, mouseStateProvider, soundPlayer);
             IDialogFactory dialogFactory = new DialogFactory(mouseStateProvider, buttonFactory, dialogRenderer);
             // exitAction is handed to the dialog, which decides when to call it.

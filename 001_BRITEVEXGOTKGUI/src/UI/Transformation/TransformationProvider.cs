@@ -1,6 +1,7 @@
 using Microsoft.Xna.Framework;
 using BRITEVEX.GOTK.GUI.UI.Transformation;
 using BRITEVEX.GOTK.GUI.Utilities;
+using BRITEVEX.GOTK.GUI.Configuration;
 
 namespace BRITEVEX.GOTK.GUI.UI.Transformation
 {
@@ -92,7 +93,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Transformation
             {
                 return false;
             }
-            else if (targetX < -m_worldWidth + PADDING_RIGHT + 1000)
+            else if (targetX < -m_worldWidth + PADDING_RIGHT + Screen.WINDOW_WIDTH)
             {
                 return false;
             }
@@ -101,7 +102,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Transformation
             {
                 return false;
             }
-            else if (targetY < -m_worldHeight + PADDING_BOTTOM + 800)
+            else if (targetY < -m_worldHeight + PADDING_BOTTOM + Screen.WINDOW_HEIGHT)
             {
                 return false;
             }

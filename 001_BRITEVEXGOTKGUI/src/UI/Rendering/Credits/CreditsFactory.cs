@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using BRITEVEX.GOTK.GUI.Textures;
 using BRITEVEX.GOTK.GUI.UI.Rendering.Text;
 using BRITEVEX.GOTK.GUI.UI.SpriteBatches;
+using BRITEVEX.GOTK.GUI.Configuration;
 
 namespace BRITEVEX.GOTK.GUI.UI.Rendering.Credits
 {
@@ -34,7 +35,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Credits
             var th = 120;
             // Anchors the bear square to the bottom-right corner: 1000 - 120 - 20 = 860 and 800 -
             // 120 - 50 = 630, giving a 20 by 50 margin.
-            var bearPosition = new Rectangle(1000 - th - 20, 800 - th - 50, th, th);
+            var bearPosition = new Rectangle(Screen.WINDOW_WIDTH - th - 20, Screen.WINDOW_HEIGHT - th - 50, th, th);
             var bearRenderable = new DelegateRendererRenderable(() => spriteBatch.Draw(
                 textures.Landscapes.Bear,
                 bearPosition,

@@ -6,6 +6,7 @@ using BRITEVEX.GOTK.GUI.Input;
 using BRITEVEX.GOTK.GUI.UI.Rendering.Dialogs;
 using BRITEVEX.GOTK.GUI.UI.Rendering.Text;
 using System;
+using BRITEVEX.GOTK.GUI.Configuration;
 
 namespace BRITEVEX.GOTK.GUI.UI.Rendering.Goods
 {
@@ -46,7 +47,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Goods
 			int width = 250;
 			int height = 150;
 			int renderedLeft = m_position.Left + (int) (0.5 * m_position.Width);
-			if (renderedLeft + width > 1000)
+			if (renderedLeft + width > Screen.WINDOW_WIDTH)
 			{
 				renderedLeft -= width;
 			}

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using BRITEVEX.GOTK.GUI.FrameContexts;
 using BRITEVEX.GOTK.Core.Utilities.GOTKRandom;
+using BRITEVEX.GOTK.GUI.Textures;
 
 namespace BRITEVEX.GOTK.GUI.UI.Rendering.Landscapes
 {
@@ -39,7 +40,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Landscapes
             for (var i = 0; i < m_trees.Length; i++)
             {
                 // Each value picks one of 8 tree variants.
-                m_trees[i] = GOTKRandom.Instance.Next(8);
+                m_trees[i] = GOTKRandom.Instance.Next(LandscapesTextures.NUM_TREES);
             }
 
             var groundObjects = new List<GroundObject>();
@@ -51,7 +52,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Landscapes
                 var objectY = GOTKRandom.Instance.Next(world.Top + 50, world.Bottom - 50);
             	var groundObject = new GroundObject
             	                   	{
-            	                   		Texture = GOTKRandom.Instance.Next(4),
+            	                   		Texture = GOTKRandom.Instance.Next(LandscapesTextures.NUM_GROUND),
             	                   		Location = new Vector2(objectX, objectY)
             	                   	};
             	groundObjects.Add(groundObject);

@@ -5,6 +5,7 @@ using BRITEVEX.GOTK.GUI.Input;
 using BRITEVEX.GOTK.GUI.Textures;
 using BRITEVEX.GOTK.GUI.UI.SpriteBatches;
 using BRITEVEX.GOTK.GUI.UI.Transformation;
+using BRITEVEX.GOTK.GUI.Configuration;
 
 namespace BRITEVEX.GOTK.GUI.UI.Rendering.Scrolling
 {
@@ -86,11 +87,11 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Scrolling
             // on a 1000-wide area.
             var northArrowRect = new Rectangle(500 - arrowWidth / 2, 0, arrowWidth, arrowHeight);
             m_scrollingOverlayRenderer.Render(northArrowRect, ScrollingDirection.North);
-            var southArrowRect = new Rectangle(500 - arrowWidth / 2, 800 - arrowHeight, arrowWidth, arrowHeight);
+            var southArrowRect = new Rectangle(500 - arrowWidth / 2, Screen.WINDOW_HEIGHT - arrowHeight, arrowWidth, arrowHeight);
             m_scrollingOverlayRenderer.Render(southArrowRect, ScrollingDirection.South);
             var westArrowRect = new Rectangle(0, 400 - arrowWidth / 2, arrowHeight, arrowWidth);
             m_scrollingOverlayRenderer.Render(westArrowRect, ScrollingDirection.West);
-            var eastArrowRect = new Rectangle(1000 - arrowHeight, 400 - arrowWidth / 2, arrowHeight, arrowWidth);
+            var eastArrowRect = new Rectangle(Screen.WINDOW_WIDTH - arrowHeight, 400 - arrowWidth / 2, arrowHeight, arrowWidth);
             m_scrollingOverlayRenderer.Render(eastArrowRect, ScrollingDirection.East);
         }
     }

@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using BRITEVEX.GOTK.GUI.UI.SpriteBatches;
 using BRITEVEX.GOTK.GUI.UI.Rendering.Text;
 using BRITEVEX.GOTK.GUI.Textures;
+using BRITEVEX.GOTK.GUI.Configuration;
 
 namespace BRITEVEX.GOTK.GUI.UI.Rendering.Victory
 {
@@ -12,7 +13,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Victory
     {
         internal static IRenderable Create(ILimitedSpriteBatch spriteBatch, AllTextures textures)
         {
-            var headerRenderable = new DelegateRendererRenderable(() => TextRenderingUtilities.RenderPlainText(textures.Fonts.Menu, spriteBatch, Color.Black, new Rectangle(0, 200, 1000, 50), "Victory!", true));
+            var headerRenderable = new DelegateRendererRenderable(() => TextRenderingUtilities.RenderPlainText(textures.Fonts.Menu, spriteBatch, Color.Black, new Rectangle(0, 200, Screen.WINDOW_WIDTH, 50), "Victory!", true));
 
             // The newlines in the text set the line breaks. The leading spaces on the last line
             // push the signature to the right.
@@ -34,7 +35,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Victory
             // 700, which is 400 wide.
             const int BODY_WIDTH = 300;
             var bodyRenderable = new DelegateRendererRenderable(
-                () => TextRenderingUtilities.RenderPlainText(textures.Fonts.ButtonText, spriteBatch, Color.Black, new Rectangle(BODY_WIDTH, 300, 1000 - 2 * BODY_WIDTH, 300), bodyText, true));
+                () => TextRenderingUtilities.RenderPlainText(textures.Fonts.ButtonText, spriteBatch, Color.Black, new Rectangle(BODY_WIDTH, 300, Screen.WINDOW_WIDTH - 2 * BODY_WIDTH, 300), bodyText, true));
 
             return new ChainedRenderable(new[] { headerRenderable, bodyRenderable });
         }

@@ -6,6 +6,7 @@ using BRITEVEX.GOTK.GUI.Input;
 using BRITEVEX.GOTK.GUI.UI.Rendering.Dialogs;
 using BRITEVEX.GOTK.GUI.UI.Rendering.Text;
 using System;
+using BRITEVEX.GOTK.GUI.Configuration;
 
 namespace BRITEVEX.GOTK.GUI.UI.Rendering.Caravans.Upgrades
 {
@@ -47,7 +48,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Caravans.Upgrades
             // If a popout starting at the centre would pass x 1000, it is moved left by its own
             // width so it ends at the centre. With a centre of 900: 900 + 250 > 1000, so it starts
             // at 650.
-            if ((centreX + popoutWidth) > 1000)
+            if ((centreX + popoutWidth) > Screen.WINDOW_WIDTH)
             {
                 centreX -= popoutWidth;
             }

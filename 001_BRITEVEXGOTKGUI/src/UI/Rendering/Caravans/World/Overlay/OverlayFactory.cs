@@ -6,6 +6,7 @@ using BRITEVEX.GOTK.GUI.UI.Rendering.Dialogs;
 using BRITEVEX.GOTK.GUI.UI.Rendering.Text;
 using System.Collections.Generic;
 using System.Linq;
+using BRITEVEX.GOTK.GUI.Configuration;
 
 namespace BRITEVEX.GOTK.GUI.UI.Rendering.Caravans.World.Overlay
 {
@@ -19,9 +20,9 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Caravans.World.Overlay
             CoreExtensions.Caravans.IFreeRangeCaravan caravan, IFoodGoldFactory foodGoldFactory,
             TextRectangleRenderer textRenderer, IEnumerable<IKingdom> kingdoms)
         {
-            const int SCREEN_WIDTH = 1000;
+            const int SCREEN_WIDTH = Screen.WINDOW_WIDTH;
 
-            const int MENU_HEIGHT = 800;
+            const int SCREEN_HEIGHT = Screen.WINDOW_HEIGHT;
 
             const int OVERALL_DIALOG_WIDTH = SCREEN_WIDTH - 164;
 
@@ -32,7 +33,7 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Caravans.World.Overlay
             // Centred horizontally: the width is 836, the left edge is (1000 - 836) / 2 = 82 and
             // the top is 800 - 73 - 52 = 675.
             Rectangle overallDialogWhere = new Rectangle((SCREEN_WIDTH - OVERALL_DIALOG_WIDTH) / 2,
-                MENU_HEIGHT - OVERALL_DIALOG_HEIGHT - OVERALL_DIALOG_MARGIN, OVERALL_DIALOG_WIDTH, OVERALL_DIALOG_HEIGHT);
+                SCREEN_HEIGHT - OVERALL_DIALOG_HEIGHT - OVERALL_DIALOG_MARGIN, OVERALL_DIALOG_WIDTH, OVERALL_DIALOG_HEIGHT);
 
             IRenderable dialog = dialogFactory.Create(DialogStyle.StandardThinBorder, overallDialogWhere);
 
