@@ -123,10 +123,7 @@ namespace BRITEVEX.GOTK.GUI.Input
             // True only if the press began from a released state inside: scanning newest to oldest
             // past the current entry, every state stays inside and a released one is reached
             // before any state outside.
-            var previouslyReleasedInside = Helper_WasPreviouslyReleasedInside(position, transformation);
-
-            return
-                previouslyReleasedInside;
+            return Helper_WasPreviouslyReleasedInside(position, transformation);
         }
 
         bool IMouseStateProvider.HasFinishedClickingInside(Rectangle position, Matrix transformation, bool clearHistoryAfterSuccess)
@@ -148,9 +145,7 @@ namespace BRITEVEX.GOTK.GUI.Input
                 me.ClearHistory();
             }
 
-            var isInside_AndReleasesButton_AndPreviouslyHeldButtonInside = hasPreviouslyHeldButtonDownInside_AndWasReleasedBeforeThatInside;
-
-            return isInside_AndReleasesButton_AndPreviouslyHeldButtonInside;
+            return hasPreviouslyHeldButtonDownInside_AndWasReleasedBeforeThatInside;
         }
 
         void IMouseStateProvider.ClearHistory()
@@ -236,9 +231,7 @@ namespace BRITEVEX.GOTK.GUI.Input
                 break;
             }
 
-            var releasedInside = checkedWhileLeftButtonReleased;
-
-            return releasedInside;
+            return checkedWhileLeftButtonReleased;
         }
     }
 }

@@ -15,7 +15,6 @@ namespace BRITEVEX.GOTK.GUI.Views
     using UI.Rendering.Caravans.Inventory;
     using UI.Rendering.Caravans.Upgrades;
     using UI.Rendering.Caravans.World;
-    using UI.Rendering.Dialogs;
     using UI.Rendering.Goods;
     using UI.Rendering.Kingdoms;
     using UI.Rendering.Kingdoms.BuyMax;

@@ -1,4 +1,3 @@
-#region BRITEVEX.GOTK.GUI.UI.SpriteBatches.GOTKSpriteBatchFactory
 namespace BRITEVEX.GOTK.GUI.UI.SpriteBatches
 {
     using Microsoft.Xna.Framework.Graphics;
@@ -24,4 +23,3 @@ namespace BRITEVEX.GOTK.GUI.UI.SpriteBatches
         }
     }
 }
-#endregion BRITEVEX.GOTK.GUI.UI.SpriteBatches.GOTKSpriteBatchFactory

@@ -56,10 +56,6 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Dialogs
         /// </returns>
         IRenderable IDialogFactory.Create(DialogStyle style, Rectangle position, Action closeDialog)
         {
-            // These hold the dialog's own size, not the screen's.
-            int screenWidth = position.Width;
-            int screenHeight = position.Height;
-
             int buttonWidth = 100;
             int buttonHeight = 60;
             // The close button sits 26 pixels in from the right edge and 20 down from the top; for

@@ -74,7 +74,6 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Kingdoms
                 // The vertical radius shrinks with the ratio: with width 380 and vratio 0.75, 326
                 // × 0.75 / 2.1 gives about 116.
                 var yrad = (((size - bsize) * vratio) / (2.0 * (1.8 - vratio)));
-                var targetHeight = (int)(size * vratio);
 
                 var marketSize = where.Width;
                 var x2 = (int)(left + (size / 2.0) - (marketSize / 2.0));

@@ -37,67 +37,48 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Outcomes.Depictions
 
             // The first row of trees along the top is drawn before the caravan, so the caravan
             // sits in front of it.
-            var rect0 = new Rectangle(where.Left + 0, where.Top + 2, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[0], rect0, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[0], new Rectangle(where.Left + 0, where.Top + 2, 50, 50), tint);
 
-            var rect1 = new Rectangle(where.Left + 40, where.Top + 2, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[1], rect1, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[1], new Rectangle(where.Left + 40, where.Top + 2, 50, 50), tint);
 
-            var rect2 = new Rectangle(where.Left + 80, where.Top + 2, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[2], rect2, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[2], new Rectangle(where.Left + 80, where.Top + 2, 50, 50), tint);
 
-            var rect3 = new Rectangle(where.Left + 121, where.Top + 2, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[3], rect3, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[3], new Rectangle(where.Left + 121, where.Top + 2, 50, 50), tint);
 
-            var rect4 = new Rectangle(where.Left + 10, where.Top + 20, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[1], rect4, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[1], new Rectangle(where.Left + 10, where.Top + 20, 50, 50), tint);
 
-            var rect5 = new Rectangle(where.Left + 0, where.Top + 40, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[0], rect5, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[0], new Rectangle(where.Left + 0, where.Top + 40, 50, 50), tint);
 
-            var rect6 = new Rectangle(where.Left + 12, where.Top + 50, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[3], rect6, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[3], new Rectangle(where.Left + 12, where.Top + 50, 50, 50), tint);
 
-            var rect7 = new Rectangle(where.Left + 67, where.Top + 13, 76, 76);
             // Caravan.Symbols must have at least six entries for index 5.
-            m_spriteBatch.Draw(m_textures.Caravan.Symbols[5], rect7, tint);
+            m_spriteBatch.Draw(m_textures.Caravan.Symbols[5], new Rectangle(where.Left + 67, where.Top + 13, 76, 76), tint);
 
-            var rect8 = new Rectangle(where.Left + 60, where.Top + 51, 20, 20);
-            m_spriteBatch.Draw(m_textures.Misc.Campfire, rect8, Color.White);
+            m_spriteBatch.Draw(m_textures.Misc.Campfire, new Rectangle(where.Left + 60, where.Top + 51, 20, 20), Color.White);
 
-            var rect9 = new Rectangle(where.Left + 90, where.Top + 0, 56, 56);
             // The three bandits step down and right by 10 pixels each, and each later one is drawn
             // over the one before.
-            m_spriteBatch.Draw(m_textures.Characters.Bandit, rect9, Color.White);
+            m_spriteBatch.Draw(m_textures.Characters.Bandit, new Rectangle(where.Left + 90, where.Top + 0, 56, 56), Color.White);
 
-            var rect10 = new Rectangle(where.Left + 100, where.Top + 10, 56, 56);
-            m_spriteBatch.Draw(m_textures.Characters.Bandit, rect10, Color.White);
+            m_spriteBatch.Draw(m_textures.Characters.Bandit, new Rectangle(where.Left + 100, where.Top + 10, 56, 56), Color.White);
 
-            var rect11 = new Rectangle(where.Left + 110, where.Top + 20, 50, 50);
-            m_spriteBatch.Draw(m_textures.Characters.Bandit, rect11, Color.White);
+            m_spriteBatch.Draw(m_textures.Characters.Bandit, new Rectangle(where.Left + 110, where.Top + 20, 50, 50), Color.White);
 
             // The lower row of trees is drawn last so it overlaps the caravan and the bandits'
             // feet.
-            var rect12 = new Rectangle(where.Left + 20, where.Top + 70, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[2], rect12, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[2], new Rectangle(where.Left + 20, where.Top + 70, 50, 50), tint);
 
-            var rect13 = new Rectangle(where.Left + 40, where.Top + 71, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[1], rect13, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[1], new Rectangle(where.Left + 40, where.Top + 71, 50, 50), tint);
 
-            var rect14 = new Rectangle(where.Left + 55, where.Top + 69, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[2], rect14, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[2], new Rectangle(where.Left + 55, where.Top + 69, 50, 50), tint);
 
-            var rect15 = new Rectangle(where.Left + 85, where.Top + 70, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Ground[3], rect15, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Ground[3], new Rectangle(where.Left + 85, where.Top + 70, 50, 50), tint);
 
-            var rect16 = new Rectangle(where.Left + 93, where.Top + 67, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[2], rect16, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[2], new Rectangle(where.Left + 93, where.Top + 67, 50, 50), tint);
 
-            var rect17 = new Rectangle(where.Left + 100, where.Top + 68, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[3], rect17, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[3], new Rectangle(where.Left + 100, where.Top + 68, 50, 50), tint);
 
-            var rect18 = new Rectangle(where.Left + 120, where.Top + 68, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[0], rect18, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[0], new Rectangle(where.Left + 120, where.Top + 68, 50, 50), tint);
         }
     }
 }

@@ -37,28 +37,21 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Outcomes.Depictions
             // top.
             m_spriteBatch.DrawTiled(() => m_textures.Landscapes.Grass, where, Color.White, new Vector2(30f, 30f));
 
-            var rect0 = new Rectangle(where.Left + 0, where.Top + 2, 50, 50);
             // Trees, Markets and Villagers are indexed directly; the scene needs at least four
             // tree and four villager textures.
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[3], rect0, Color.White);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[3], new Rectangle(where.Left + 0, where.Top + 2, 50, 50), Color.White);
 
-            var rect1 = new Rectangle(where.Left + 40, where.Top + 2, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[0], rect1, Color.White);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[0], new Rectangle(where.Left + 40, where.Top + 2, 50, 50), Color.White);
 
-            var rect2 = new Rectangle(where.Left + 60, where.Top + 40, 50, 50);
-            m_spriteBatch.Draw(m_textures.Kingdoms.Markets[0], rect2, Color.White);
+            m_spriteBatch.Draw(m_textures.Kingdoms.Markets[0], new Rectangle(where.Left + 60, where.Top + 40, 50, 50), Color.White);
 
-            var rect3 = new Rectangle(where.Left + 80, where.Top + 5, 60, 60);
-            m_spriteBatch.Draw(m_textures.Characters.Villagers[0], rect3, Color.White);
+            m_spriteBatch.Draw(m_textures.Characters.Villagers[0], new Rectangle(where.Left + 80, where.Top + 5, 60, 60), Color.White);
 
-            var rect4 = new Rectangle(where.Left + 20, where.Top + 60, 60, 60);
-            m_spriteBatch.Draw(m_textures.Characters.Villagers[1], rect4, Color.White);
+            m_spriteBatch.Draw(m_textures.Characters.Villagers[1], new Rectangle(where.Left + 20, where.Top + 60, 60, 60), Color.White);
 
-            var rect5 = new Rectangle(where.Left + 105, where.Top + 35, 60, 60);
-            m_spriteBatch.Draw(m_textures.Characters.Villagers[2], rect5, Color.White);
+            m_spriteBatch.Draw(m_textures.Characters.Villagers[2], new Rectangle(where.Left + 105, where.Top + 35, 60, 60), Color.White);
 
-            var rect6 = new Rectangle(where.Left + 60, where.Top + 70, 60, 60);
-            m_spriteBatch.Draw(m_textures.Characters.Villagers[3], rect6, Color.White);
+            m_spriteBatch.Draw(m_textures.Characters.Villagers[3], new Rectangle(where.Left + 60, where.Top + 70, 60, 60), Color.White);
         }
     }
 }

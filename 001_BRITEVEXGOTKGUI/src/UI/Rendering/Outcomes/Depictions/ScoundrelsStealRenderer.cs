@@ -34,29 +34,22 @@ namespace BRITEVEX.GOTK.GUI.UI.Rendering.Outcomes.Depictions
             var tint = new Color(0.6f, 0.6f, 0.6f);
             m_spriteBatch.DrawTiled(() => m_textures.Landscapes.Grass, where, tint, new Vector2(30f, 30f));
 
-            var rect0 = new Rectangle(where.Left + 0, where.Top + 15, 60, 60);
             // The thief is drawn before the building, so the building overlaps him where they
             // meet.
-            m_spriteBatch.Draw(m_textures.Characters.ScoundrelStealing, rect0, Color.White);
+            m_spriteBatch.Draw(m_textures.Characters.ScoundrelStealing, new Rectangle(where.Left + 0, where.Top + 15, 60, 60), Color.White);
 
-            var rect1 = new Rectangle(where.Left + 40, where.Top + 0, 120, 120);
             // The building is drawn 120 square, bigger than where's usual props.
-            m_spriteBatch.Draw(m_textures.Kingdoms.Buildings[0], rect1, tint);
+            m_spriteBatch.Draw(m_textures.Kingdoms.Buildings[0], new Rectangle(where.Left + 40, where.Top + 0, 120, 120), tint);
 
-            var rect2 = new Rectangle(where.Left + 130, where.Top + 15, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[0], rect2, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[0], new Rectangle(where.Left + 130, where.Top + 15, 50, 50), tint);
 
-            var rect3 = new Rectangle(where.Left + 0, where.Top + 60, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[0], rect3, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[0], new Rectangle(where.Left + 0, where.Top + 60, 50, 50), tint);
 
-            var rect4 = new Rectangle(where.Left + 20, where.Top + 61, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[1], rect4, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[1], new Rectangle(where.Left + 20, where.Top + 61, 50, 50), tint);
 
-            var rect5 = new Rectangle(where.Left + 35, where.Top + 64, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Trees[0], rect5, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Trees[0], new Rectangle(where.Left + 35, where.Top + 64, 50, 50), tint);
 
-            var rect6 = new Rectangle(where.Left + 65, where.Top + 63, 50, 50);
-            m_spriteBatch.Draw(m_textures.Landscapes.Ground[3], rect6, tint);
+            m_spriteBatch.Draw(m_textures.Landscapes.Ground[3], new Rectangle(where.Left + 65, where.Top + 63, 50, 50), tint);
         }
     }
 }
