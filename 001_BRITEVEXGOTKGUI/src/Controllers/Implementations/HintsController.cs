@@ -8,7 +8,7 @@ using BRITEVEX.GOTK.GUI.SoundEffectsPlayback;
 using BRITEVEX.GOTK.GUI.Textures;
 using BRITEVEX.GOTK.GUI.UI.SpriteBatches;
 using BRITEVEX.GOTK.GUI.Views;
-using ICoreVisibleKingdomFactory = BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms.IVisibleKingdomFactory;
+using BRITEVEX.GOTK.GUI.CoreExtensions.Kingdoms;
 
 namespace BRITEVEX.GOTK.GUI.Controllers.Implementations
 {
@@ -41,7 +41,7 @@ namespace BRITEVEX.GOTK.GUI.Controllers.Implementations
             IEconomy economy = EconomyFactory.Create();
 
             // The kingdom area spans 0 to 1000 on both axes.
-            ICoreVisibleKingdomFactory visibleKingdomFactory = CoreExtensions.Kingdoms.VisibleKingdomFactoryFactory.Create(new Area(new Location(0, 0), new Location(1000, 1000)),economy);
+            IVisibleKingdomFactory visibleKingdomFactory = CoreExtensions.Kingdoms.VisibleKingdomFactoryFactory.Create(new Area(new Location(0, 0), new Location(1000, 1000)),economy);
 
 			var visibleKingdom = visibleKingdomFactory.Create();
 
